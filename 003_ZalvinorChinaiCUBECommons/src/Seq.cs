@@ -1,4 +1,4 @@
-using Selneza.Asp.Windows.Base.IGlobal;
+using static Selneza.Asp.Windows.Base.IGlobal;
 using Selneza.Asp.Windows.Base;
 using Melralia.Common.Data.DBInvoke;
 
