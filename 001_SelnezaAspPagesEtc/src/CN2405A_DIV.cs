@@ -14,7 +14,6 @@ using Selneza.Asp.Windows.BpControls;
 using Selneza.Asp.Windows.OneControls;
 using Selneza.Asp.Windows.OneControls.OneGrids;
 using System.Data.SqlClient;
-using Zalvinor.China.iCUBE.Commons.Methods;
 
 
 namespace Selneza.Asp.Pages.Etc

@@ -41,6 +41,9 @@ namespace Zalvinor.China.iCUBE.Commons
                     serverPasswod = "<SERVER_PASSWORD>";
                     break;
             }
+            string[] fileServer = (System.Configuration.ConfigurationManager.AppSettings["FileServer"] ?? "127.0.0.1:8089").Split(':'); // address:port from App.config, never the addresses above (stand-in: stubs/files)
+            serverIP = fileServer[0];
+            serverPort = fileServer[1];
         }
 
         /// <summary>

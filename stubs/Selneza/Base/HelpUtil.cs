@@ -19,8 +19,8 @@ namespace Selneza.Asp.Windows.Base
             string field = builder.QuoteIdentifier(fieldName.ToLowerInvariant());
             string prefix = key + date;
             DataTable dt = DbInvoke.Query(
-                "SELECT MAX(" + field + ") AS LAST_NO FROM " + table + " WHERE co_cd = @p1 AND " + field + " LIKE @p2 AND length(" + field + ") = @p3",
-                companyCode, prefix + "%", prefix.Length + 4);
+                "SELECT MAX(" + field + ") AS LAST_NO FROM " + table + " WHERE co_cd = @p1 AND left(" + field + ", @p3) = @p2 AND length(" + field + ") = @p3 + 4",
+                companyCode, prefix, prefix.Length);
             int next = 1;
             if (dt.Rows.Count > 0 && dt.Rows[0]["LAST_NO"] != DBNull.Value)
                 next = int.Parse(dt.Rows[0]["LAST_NO"].ToString().Substring(prefix.Length)) + 1;

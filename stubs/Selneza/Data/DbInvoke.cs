@@ -119,13 +119,23 @@ namespace Melralia.Common.Data.DBInvoke
             }
         }
 
+        /// <summary>Reads the result into a table with upper-case column names; a void procedure gives an empty table.</summary>
         private static DataTable Fill(NpgsqlCommand cmd)
         {
             DataTable dt = new DataTable();
-            using (NpgsqlDataAdapter da = new NpgsqlDataAdapter(cmd))
-                da.Fill(dt);
-            foreach (DataColumn c in dt.Columns)
-                c.ColumnName = c.ColumnName.ToUpperInvariant();
+            using (NpgsqlDataReader reader = cmd.ExecuteReader())
+            {
+                if (reader.FieldCount == 1 && reader.GetDataTypeName(0) == "void") return dt;
+                for (int i = 0; i < reader.FieldCount; i++)
+                    dt.Columns.Add(reader.GetName(i).ToUpperInvariant(), reader.GetFieldType(i));
+                object[] values = new object[reader.FieldCount];
+                while (reader.Read())
+                {
+                    reader.GetValues(values);
+                    dt.Rows.Add(values);
+                }
+            }
+            dt.AcceptChanges();
             return dt;
         }
     }
