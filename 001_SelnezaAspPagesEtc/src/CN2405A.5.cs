@@ -557,8 +557,8 @@ namespace Selneza.Asp.Pages.Etc {
                     param[idx++] = EmptyToZero(_flexL[i, "INV_AM"]);                        // 금액
                     param[idx++] = EmptyToZero(_flexL[i, "VAT_AM"]);                        // 세액
                     param[idx++] = IGlobal.InfoUser.UserCode;
-                    param[idx++] = _flexL["CLS_NB"].ToString();
-                    param[idx++] = EmptyToZero(_flexL["CLS_SQ"]);
+                    param[idx++] = _flexL[i, "CLS_NB"].ToString();
+                    param[idx++] = EmptyToZero(_flexL[i, "CLS_SQ"]);
                     IGlobal.IMFrame.Invoke("USP_CN2405A_INVOICE_L_UPDATE", param);
 
                 }

@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using Host;
 using Melralia.Common.Data.DBInvoke;
 using Selneza.Asp.Windows.Base;
+using Selneza.Asp.Windows.BpControls;
+using Selneza.Asp.Windows.OneControls.FlexGrids;
 using Selneza.Asp.Windows.Forms;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -77,6 +79,38 @@ namespace Selneza.Tests.Pages
                 }
             };
             timer.Start();
+        }
+
+        /// <summary>Presses a key in a control, as the keyboard does.</summary>
+        public static void Key(Control control, Keys key)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { new KeyEventArgs(key) });
+            Application.DoEvents();
+        }
+
+        /// <summary>Types a code into a code box and presses Enter.</summary>
+        public static void TypeCode(L_Text_Button_Text box, string code)
+        {
+            box.AControl.Text = code;
+            Key(box.AControl, Keys.Enter);
+        }
+
+        /// <summary>Edits a cell of a grid as the user does: grid row (data row k is grid row k+1), column key, typed text.</summary>
+        public static void Edit(FlexGrid grid, int row, string col, string text)
+        {
+            DataGridView dgv = (DataGridView)grid.FlexGridV2;
+            dgv.CurrentCell = dgv.Rows[row - 1].Cells[col];
+            dgv.BeginEdit(true);
+            dgv.EditingControl.Text = text;
+            dgv.EndEdit();
+            Application.DoEvents();
+        }
+
+        /// <summary>Clicks a button of the page or a dialog.</summary>
+        public static void Click(Button button)
+        {
+            button.PerformClick();
+            Application.DoEvents();
         }
 
         public static T Field<T>(object owner, string field)

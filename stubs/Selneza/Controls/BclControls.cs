@@ -68,9 +68,14 @@ namespace Selneza.BCL.Windows.Controls
     {
     }
 
-    /// <summary>Text box of the labelled input controls (AControl, CControl).</summary>
+    /// <summary>Text box of the labelled input controls (AControl, CControl); its height is the one the designer gives.</summary>
     public class TextBoxExt : TextBox, ISupportInitialize
     {
+        public TextBoxExt()
+        {
+            AutoSize = false;
+        }
+
         public bool AutoSkip { get; set; }
         public Color BorderColor { get; set; }
         public Color DisabledColor { get; set; }
@@ -114,6 +119,11 @@ namespace Selneza.BCL.Windows.Controls
     /// <summary>The edit box inside a date box: a plain text box that holds the date as yyyyMMdd.</summary>
     public class MaskEditBoxExt : TextBox, ISupportInitialize
     {
+        public MaskEditBoxExt()
+        {
+            AutoSize = false;
+        }
+
         public string Mask { get; set; }
         public CultureInfo Culture { get; set; }
         public Color BorderColor { get; set; }

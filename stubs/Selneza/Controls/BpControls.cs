@@ -139,10 +139,7 @@ namespace Selneza.Asp.Windows.BpControls
             CControl = new TextBoxExt { ReadOnly = true, TabStop = false, Size = new Size(100, 18), BorderStyle = BorderStyle.FixedSingle };
             Controls.Add(m_helpButton);
             Controls.Add(CControl);
-            PlaceButton();
-            CControl.Location = new Point(m_helpButton.Right + 1, 0);
-            AControl.LocationChanged += (s, e) => PlaceButton();
-            AControl.SizeChanged += (s, e) => PlaceButton();
+            CControl.Location = new Point(AControl.Right + 22, 0);
             m_helpButton.Click += (s, e) => ShowHelpDialog();
             AControl.Enter += (s, e) => m_confirmedCode = AControl.Text;
             AControl.KeyDown += AControl_KeyDown;
@@ -196,9 +193,11 @@ namespace Selneza.Asp.Windows.BpControls
 
         public string WriteHelpKey { get; set; }
 
-        private void PlaceButton()
+        /// <summary>The help button sits right after the code box, wherever the designer put that.</summary>
+        protected override void OnLayout(LayoutEventArgs e)
         {
             m_helpButton.Bounds = new Rectangle(AControl.Right + 1, AControl.Top, 20, AControl.Height);
+            base.OnLayout(e);
         }
 
         private void AControl_KeyDown(object sender, KeyEventArgs e)
@@ -362,9 +361,19 @@ namespace Selneza.Asp.Windows.BpControls
     /// <summary>Date range: AControl from, BControl to.</summary>
     public class L_Date_Date : L_Date
     {
+        private readonly Label m_tilde;
+
         public L_Date_Date()
         {
-            BControl = DateRange.AddTo(this, AControl);
+            m_tilde = DateRange.AddTilde(this);
+            BControl = new DateBoxExt { Location = new Point(AControl.Right + 14, 0) };
+            Controls.Add(BControl);
+        }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            DateRange.PlaceTilde(m_tilde, AControl, BControl);
+            base.OnLayout(e);
         }
 
         public DateBoxExt BControl { get; private set; }
@@ -384,9 +393,19 @@ namespace Selneza.Asp.Windows.BpControls
     /// <summary>Date range (the Jp kind): AControl from, BControl to.</summary>
     public class L_Date_DateJp : L_DateJp
     {
+        private readonly Label m_tilde;
+
         public L_Date_DateJp()
         {
-            BControl = DateRange.AddTo(this, AControl);
+            m_tilde = DateRange.AddTilde(this);
+            BControl = new DateBoxExt { Location = new Point(AControl.Right + 14, 0) };
+            Controls.Add(BControl);
+        }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            DateRange.PlaceTilde(m_tilde, AControl, BControl);
+            base.OnLayout(e);
         }
 
         public DateBoxExt BControl { get; private set; }
@@ -416,20 +435,19 @@ namespace Selneza.Asp.Windows.BpControls
         }
     }
 
-    /// <summary>The "to" box of a date range, with a "~" after the "from" box.</summary>
+    /// <summary>The "~" between the two boxes of a date range.</summary>
     internal static class DateRange
     {
-        public static DateBoxExt AddTo(Control owner, DateBoxExt from)
+        public static Label AddTilde(Control owner)
         {
-            Label tilde = new Label { Text = "~", AutoSize = false, Size = new Size(12, 18), TextAlign = ContentAlignment.MiddleCenter };
-            DateBoxExt to = new DateBoxExt { Location = new Point(from.Right + 14, 0) };
+            Label tilde = new Label { Text = "~", AutoSize = false, TextAlign = ContentAlignment.MiddleCenter };
             owner.Controls.Add(tilde);
-            owner.Controls.Add(to);
-            EventHandler place = (s, e) => tilde.Location = new Point(from.Right + 1, from.Top);
-            from.LocationChanged += place;
-            from.SizeChanged += place;
-            place(null, EventArgs.Empty);
-            return to;
+            return tilde;
+        }
+
+        public static void PlaceTilde(Label tilde, DateBoxExt from, DateBoxExt to)
+        {
+            tilde.Bounds = new Rectangle(from.Right, from.Top, Math.Max(to.Left - from.Right, 0), from.Height);
         }
     }
 
