@@ -135,7 +135,8 @@ namespace Selneza.Asp.Windows.BpControls
 
         public L_Text_Button_Text()
         {
-            m_helpButton = new Button { Text = "...", TabStop = false, FlatStyle = FlatStyle.Flat, Padding = Padding.Empty };
+            m_helpButton = new Button { TabStop = false, FlatStyle = FlatStyle.Flat };
+            m_helpButton.Paint += HelpButton_Paint;
             CControl = new TextBoxExt { ReadOnly = true, TabStop = false, Size = new Size(100, 18), BorderStyle = BorderStyle.FixedSingle };
             Controls.Add(m_helpButton);
             Controls.Add(CControl);
@@ -196,8 +197,18 @@ namespace Selneza.Asp.Windows.BpControls
         /// <summary>The help button sits right after the code box, wherever the designer put that.</summary>
         protected override void OnLayout(LayoutEventArgs e)
         {
-            m_helpButton.Bounds = new Rectangle(AControl.Right + 1, AControl.Top, 20, AControl.Height);
+            if (m_helpButton != null)
+                m_helpButton.Bounds = new Rectangle(AControl.Right + 1, AControl.Top, 20, AControl.Height);
             base.OnLayout(e);
+        }
+
+        /// <summary>Draws "…" on the help button (a text would not fit its height in every font).</summary>
+        private void HelpButton_Paint(object sender, PaintEventArgs e)
+        {
+            Brush brush = m_helpButton.Enabled ? SystemBrushes.ControlText : SystemBrushes.GrayText;
+            int y = m_helpButton.Height / 2;
+            for (int i = -1; i <= 1; i++)
+                e.Graphics.FillRectangle(brush, m_helpButton.Width / 2 + i * 4 - 1, y, 2, 2);
         }
 
         private void AControl_KeyDown(object sender, KeyEventArgs e)
@@ -372,7 +383,7 @@ namespace Selneza.Asp.Windows.BpControls
 
         protected override void OnLayout(LayoutEventArgs e)
         {
-            DateRange.PlaceTilde(m_tilde, AControl, BControl);
+            if (BControl != null) DateRange.PlaceTilde(m_tilde, AControl, BControl);
             base.OnLayout(e);
         }
 
@@ -404,7 +415,7 @@ namespace Selneza.Asp.Windows.BpControls
 
         protected override void OnLayout(LayoutEventArgs e)
         {
-            DateRange.PlaceTilde(m_tilde, AControl, BControl);
+            if (BControl != null) DateRange.PlaceTilde(m_tilde, AControl, BControl);
             base.OnLayout(e);
         }
 
