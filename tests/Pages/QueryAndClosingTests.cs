@@ -60,7 +60,7 @@ namespace Selneza.Tests.Pages
                     FlexGrid heads = Query(dlg, "_flexH"), lines = PageHarness.Field<FlexGrid>(dlg, "_flexL");
                     invoices = Column(heads, "INV_NO");
                     firstLines = Column(lines, "ITEM_CD");
-                    MoveTo(heads, 2);
+                    MoveTo(heads, 2, "INV_NO");
                     secondLines = Column(lines, "ITEM_CD");
                     heads.SetCellCheck(1, "S", CheckEnum.Checked);
                     PageHarness.Click(PageHarness.Field<Button>(dlg, "BTN_OK"));
@@ -160,7 +160,7 @@ namespace Selneza.Tests.Pages
                     FlexGrid heads = Query(dlg, "_flexH"), lines = PageHarness.Field<FlexGrid>(dlg, "_flexL");
                     closings = Column(heads, "CLS_NB");
                     firstLines = Column(lines, "CLS_SQ");
-                    MoveTo(heads, 2);
+                    MoveTo(heads, 2, "CLS_NB");
                     secondLines = Column(lines, "CLS_SQ");
                     lines.SetCellCheck(2, "S", CheckEnum.Checked);     // QC9907B line 2 on its own
                     heads.SetCellCheck(1, "S", CheckEnum.Checked);     // all of QC9907A
@@ -279,10 +279,10 @@ namespace Selneza.Tests.Pages
         }
 
         /// <summary>Puts the cursor on a grid row as a click does.</summary>
-        private static void MoveTo(FlexGrid grid, int row)
+        private static void MoveTo(FlexGrid grid, int row, string col)
         {
             DataGridView dgv = grid.FlexGridV2;
-            dgv.CurrentCell = dgv.Rows[row - 1].Cells[dgv.Columns.GetFirstColumn(DataGridViewElementStates.Visible).Index];
+            dgv.CurrentCell = dgv.Rows[row - 1].Cells[col];
             Application.DoEvents();
         }
 
