@@ -25,7 +25,7 @@ namespace Selneza.Tests.Pages
                     bool modalOverFrame = false;
                     PageHarness.OnDialog<CN2405A_DIV>(dlg =>
                     {
-                        modalOverFrame = dlg.Modal && !h.Window.Enabled; System.Console.Error.WriteLine("MODAL " + dlg.Modal + " owner " + dlg.Owner + " winEnabled " + h.Window.Enabled + " canFocus " + h.Window.CanFocus + " active " + System.Windows.Forms.Form.ActiveForm);
+                        modalOverFrame = dlg.Modal && !h.Window.Enabled;
                         shownName = Box(dlg, "l_DIV_NM").AControl.Text;
                         L_Text_Button_Text payee = PageHarness.Field<L_Text_Button_Text>(dlg, "oCond_PAYEE_CD");
                         shownPayee = payee.AControl.Text + " " + payee.CControl.Text;

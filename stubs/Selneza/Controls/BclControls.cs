@@ -36,6 +36,13 @@ namespace Selneza.BCL.Windows.Controls
         {
             container.Add(this);
         }
+
+        /// <summary>Draws its own face and caption on one line: Mono's Button leaves the caption out on the designer's 21-pixel height.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            ButtonRenderer.DrawButton(e.Graphics, ClientRectangle, Text, Font, Focused,
+                Enabled ? System.Windows.Forms.VisualStyles.PushButtonState.Normal : System.Windows.Forms.VisualStyles.PushButtonState.Disabled);
+        }
     }
 
     /// <summary>Only used in typeof, as TabControlExt.TabStyle.</summary>
