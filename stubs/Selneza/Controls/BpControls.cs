@@ -194,11 +194,17 @@ namespace Selneza.Asp.Windows.BpControls
 
         public string WriteHelpKey { get; set; }
 
-        /// <summary>The help button sits right after the code box, wherever the designer put that.</summary>
+        /// <summary>
+        /// The help button sits right after the code box, wherever the designer put that, at most
+        /// 20 pixels wide and never over the name box.
+        /// </summary>
         protected override void OnLayout(LayoutEventArgs e)
         {
             if (m_helpButton != null)
-                m_helpButton.Bounds = new Rectangle(AControl.Right + 1, AControl.Top, 20, AControl.Height);
+            {
+                int width = CControl.Left > AControl.Right ? Math.Min(20, CControl.Left - AControl.Right - 2) : 20;
+                m_helpButton.Bounds = new Rectangle(AControl.Right + 1, AControl.Top, width, AControl.Height);
+            }
             base.OnLayout(e);
         }
 

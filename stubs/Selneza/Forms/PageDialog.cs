@@ -29,6 +29,19 @@ namespace Selneza.Asp.Windows.Forms
             set { Text = value; }
         }
 
+        /// <summary>
+        /// Keeps the designer's pixel layout: the dialogs record the font metrics of the machine
+        /// they were drawn on (AutoScaleDimensions), which no font here matches.
+        /// </summary>
+        protected override bool ScaleChildren
+        {
+            get { return false; }
+        }
+
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+        }
+
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
