@@ -123,6 +123,33 @@ namespace Selneza.Tests.Pages
         }
 
         [Fact]
+        public void TheItemHelpFillsTheLineAndAddsLinesForMoreItems()
+        {
+            using (PageHarness h = new PageHarness())
+            {
+                PageHarness.TypeCode(h.Get<L_Text_Button_Text>("oCond_TR_CD"), "T001");
+                PageHarness.Click(h.Get<Button>("btn_D_ins"));
+                DataGridView dgv = (DataGridView)Grid(h).FlexGridV2;
+                dgv.CurrentCell = dgv.Rows[0].Cells["ITEM_CD"];
+                PageHarness.OnDialog<Selneza.Asp.Pages.Common.BPM.BPM_SITEM_HELP>(dialog =>
+                {
+                    DataGridView list = PageHarness.Field<DataGridView>(dialog, "m_grid");
+                    list.ClearSelection();
+                    foreach (DataGridViewRow r in list.Rows)
+                        r.Selected = r.Cells["ITEM_CD"].Value.Equals("I001") || r.Cells["ITEM_CD"].Value.Equals("I003");
+                    dialog.AcceptButton.PerformClick();
+                });
+                PageHarness.Key(dgv, Keys.F2);
+                Assert.Equal(3, Grid(h).Rows.Count);
+                Assert.Equal("I001", Grid(h)[1, "ITEM_CD"]);
+                Assert.Equal("13", Grid(h)[1, "VAT_FG"]);
+                Assert.Equal("I003", Grid(h)[2, "ITEM_CD"]);
+                Assert.Equal("00", Grid(h)[2, "VAT_FG"]);
+                Assert.Empty(h.Frame.Errors);
+            }
+        }
+
+        [Fact]
         public void AmountsFollowQuantityAndPriceWithTaxIncludedOrNot()
         {
             using (PageHarness h = new PageHarness())

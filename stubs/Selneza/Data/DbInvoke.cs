@@ -44,17 +44,17 @@ namespace Melralia.Common.Data.DBInvoke
             return CallFunction(name, args, null);
         }
 
+        private static List<Type> s_blTypes;
+
+        /// <summary>The BL classes of the Selneza.Asp.BL.* assemblies beside the program, found once.</summary>
         private static IEnumerable<Type> BLTypes()
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            foreach (string file in Directory.GetFiles(dir, "Selneza.Asp.BL.*.dll"))
-            {
-                Assembly asm;
-                try { asm = Assembly.LoadFrom(file); }
-                catch (BadImageFormatException) { continue; }
-                foreach (Type t in asm.GetExportedTypes())
-                    if (t.IsClass && !t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null) yield return t;
-            }
+            if (s_blTypes != null) return s_blTypes;
+            List<Type> types = new List<Type>();
+            foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "Selneza.Asp.BL.*.dll"))
+                types.AddRange(Assembly.LoadFrom(file).GetExportedTypes()
+                    .Where(t => t.IsClass && !t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null));
+            return s_blTypes = types;
         }
 
         /// <summary>SQL text with values as parameters @p1, @p2 …; gives a DataTable with upper-case column names.</summary>
