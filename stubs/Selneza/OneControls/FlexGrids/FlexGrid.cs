@@ -498,6 +498,7 @@ namespace Selneza.Asp.Windows.OneControls.FlexGrids
                 int row = GridRowOf(_lastAdded);
                 if (row > 0)
                     Select(row, col, true);
+                Grid.Focus();
             }
         }
 
