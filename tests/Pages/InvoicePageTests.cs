@@ -102,6 +102,8 @@ namespace Selneza.Tests.Pages
                 Assert.Equal(2, Grid(h).Rows.Count);
                 Assert.Equal("1000", Grid(h)[1, "CO_CD"]);
                 Assert.Equal(CHECK_STATE.Checked, Grid(h).GetCheckState(1));
+                Assert.True(Grid(h).Focused);
+                Assert.Equal("ITEM_CD", ((DataGridView)Grid(h).FlexGridV2).CurrentCell.OwningColumn.Name);
             }
         }
 
