@@ -26,6 +26,7 @@ namespace Selneza.Asp.Windows.BpControls
             { CODEHELP_DEF.CUST, new[] { "STRADE", "TR_CD", "TR_NM" } },
             { CODEHELP_DEF.CN_COM_COMM_P021, new[] { "STRADE", "TR_CD", "TR_NM" } },
             { CODEHELP_DEF.창고도움창, new[] { "SBASELOC", "BASELOC_CD", "BASELOC_NM" } },
+            { CODEHELP_DEF.BP002, new[] { "SITEM", "ITEM_CD", "ITEM_NM" } },
         };
 
         /// <summary>Whether codes of this kind can be looked up.</summary>

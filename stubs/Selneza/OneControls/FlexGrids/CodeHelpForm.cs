@@ -1,12 +1,7 @@
 // Stand-in for the ERP framework's grid code-help form (the IHelpForm of CodeHelpEventArgs): looks a
-// typed code up without a dialog (CodeSearch) or lets the user pick one (ShowHelpDialog). Only the
-// item help (CODEHELP_DEF.BP002, table SITEM) is needed by the project.
-using System;
-using System.Data;
-using System.Drawing;
+// typed code up without a dialog (CodeSearch) or lets the user pick one (ShowHelpDialog), through
+// the code boxes' look-up (CodeHelpLookup) and window (CodeHelpDialog).
 using System.Windows.Forms;
-using Melralia.Common.Data.DBInvoke;
-using Selneza.Asp.Windows.Base;
 using Selneza.Asp.Windows.BpControls;
 
 namespace Selneza.Asp.Windows.OneControls.FlexGrids
@@ -32,60 +27,29 @@ namespace Selneza.Asp.Windows.OneControls.FlexGrids
         /// <summary>OK when Code1 is an existing code exactly; no dialog.</summary>
         public CODEHELP_RESULT CodeSearch()
         {
-            DataTable dt = Find(true);
-            if (dt.Rows.Count == 0)
-                return CODEHELP_RESULT.CANCEL;
-            Choose(dt.Rows[0]);
-            return CODEHELP_RESULT.OK;
+            return Choose(CodeHelpLookup.HasSource(HelpID) ? CodeHelpLookup.Find(HelpID, Code1 ?? "") : null);
         }
 
-        /// <summary>A modal list of the codes containing Code1 (in code or name); OK with the chosen row.</summary>
+        /// <summary>The code help window of the kind, narrowed by Code1; OK with the chosen code.</summary>
         public CODEHELP_RESULT ShowHelpDialog()
         {
-            DataTable dt = Find(false);
-            using (Form form = new Form())
+            if (!CodeHelpLookup.HasSource(HelpID))
+                return CODEHELP_RESULT.CANCEL;
+            using (CodeHelpDialog dialog = new CodeHelpDialog(HelpID, HelpID.ToString(), Code1 ?? ""))
             {
-                DataGridView list = new DataGridView();
-                list.Dock = DockStyle.Fill;
-                list.ReadOnly = true;
-                list.AllowUserToAddRows = false;
-                list.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-                list.MultiSelect = false;
-                list.DataSource = dt;
-                Button ok = new Button();
-                ok.Text = "OK";
-                ok.Dock = DockStyle.Bottom;
-                ok.DialogResult = DialogResult.OK;
-                list.CellDoubleClick += delegate { form.DialogResult = DialogResult.OK; };
-                form.Text = HelpID.ToString();
-                form.Size = new Size(420, 360);
-                form.StartPosition = FormStartPosition.CenterParent;
-                form.Controls.Add(list);
-                form.Controls.Add(ok);
-                form.AcceptButton = ok;
-                if (form.ShowDialog() != DialogResult.OK || list.CurrentRow == null)
+                if (dialog.ShowDialog() != DialogResult.OK)
                     return CODEHELP_RESULT.CANCEL;
-                Choose(((DataRowView)list.CurrentRow.DataBoundItem).Row);
-                return CODEHELP_RESULT.OK;
+                return Choose(new[] { dialog.SelectedCode, dialog.SelectedName });
             }
         }
 
-        private void Choose(DataRow row)
+        private CODEHELP_RESULT Choose(string[] codeAndName)
         {
-            CodeValues = new string[] { row[0].ToString() };
-            CodeNames = new string[] { row[1].ToString() };
-        }
-
-        private DataTable Find(bool exact)
-        {
-            if (HelpID != CODEHELP_DEF.BP002)
-                throw new NotSupportedException("Grid code help " + HelpID + " is not available.");
-            string code = Code1 ?? "";
-            if (exact)
-                return DbInvoke.Query("SELECT ITEM_CD, ITEM_NM FROM SITEM WHERE CO_CD = @p1 AND ITEM_CD = @p2",
-                                      IGlobal.InfoCompany.CompanyCode, code);
-            return DbInvoke.Query("SELECT ITEM_CD, ITEM_NM FROM SITEM WHERE CO_CD = @p1 AND (ITEM_CD LIKE @p2 OR ITEM_NM LIKE @p2) ORDER BY ITEM_CD",
-                                  IGlobal.InfoCompany.CompanyCode, "%" + code + "%");
+            if (codeAndName == null)
+                return CODEHELP_RESULT.CANCEL;
+            CodeValues = new string[] { codeAndName[0] };
+            CodeNames = new string[] { codeAndName[1] };
+            return CODEHELP_RESULT.OK;
         }
     }
 }
