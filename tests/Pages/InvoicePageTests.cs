@@ -317,30 +317,33 @@ namespace Selneza.Tests.Pages
         }
 
         [Fact]
-        public void UntickingTaxIncludedMovesTheTaxOutOfEachSavedLine()
+        public void UntickingTaxIncludedMovesTheTaxOutOfEachLineAndKeepsItsClosingLink()
         {
-            string invNo = null;
+            Selneza.Asp.Windows.Base.MFrame bl = new Selneza.Asp.Windows.Base.MFrame();
+            string invNo = ((object[])bl.Invoke("USP_CN2405A_INVOICE_H_INSERT", "1000", "D100", "", "1", "0", "T002", "01", "1", Today, "E001", "", "E001", "", "", "E001"))[0].ToString();
             try
             {
+                bl.Invoke("USP_CN2405A_INVOICE_L_INSERT", "1000", "D100", invNo, 0m, "I001", "13", 2m, 56.5m, 113m, 13m, "E001", "CLSA", 1m);
+                bl.Invoke("USP_CN2405A_INVOICE_L_INSERT", "1000", "D100", invNo, 0m, "I002", "09", 1m, 109m, 109m, 9m, "E001", "CLSB", 2m);
                 using (PageHarness h = new PageHarness())
                 {
-                    AddLine(h, "I001", "2", "56.5");
-                    h.Title("_btn_Sav");
-                    invNo = Text(h, "l_INV_NO");
+                    dynamic page = h.Page;
+                    page.set_subselect(invNo, "1", "0", "T002", "", "01", "1", Today, "E001", "未确定", "E001", "", "", "", "", "", "", "");
+                    Application.DoEvents();
                     h.Get<CheckBoxExt>("cbx_vat").Checked = false;
                     Application.DoEvents();
                     Assert.Equal(100m, Convert.ToDecimal(Grid(h)[1, "INV_AM"]));
                     Assert.Equal(50m, Convert.ToDecimal(Grid(h)[1, "INV_UM"]));
-                    DataRow line = Lines(invNo).Rows[0];
-                    Assert.Equal(100m, line["INV_AM"]);
-                    Assert.Equal(13m, line["VAT_AM"]);
+                    DataTable lines = PageHarness.Db("SELECT INV_AM, VAT_AM, CLS_NB, CLS_SQ FROM INVOICE_L WHERE INV_NO = @p1 ORDER BY INV_SQ", invNo);
+                    Assert.Equal(new object[] { 100m, 13m, "CLSA", 1m }, lines.Rows[0].ItemArray);
+                    Assert.Equal(new object[] { 100m, 9m, "CLSB", 2m }, lines.Rows[1].ItemArray);
                     Assert.Equal("0", PageHarness.Db("SELECT TAX_FG FROM INVOICE_H WHERE INV_NO = @p1", invNo).Rows[0][0]);
                     Assert.Empty(h.Frame.Errors);
                 }
             }
             finally
             {
-                if (invNo != null) DeleteInvoice(invNo);
+                DeleteInvoice(invNo);
             }
         }
 
