@@ -36,6 +36,14 @@ namespace Selneza.Tests.Pages
             return row;
         }
 
+        /// <summary>Adds one line and saves the new invoice with the title button; gives its number.</summary>
+        private static string SaveNew(PageHarness h, string item, string qty, string price)
+        {
+            AddLine(h, item, qty, price);
+            h.Title("_btn_Sav");
+            return Text(h, "l_INV_NO");
+        }
+
         private static DataTable Lines(string invNo)
         {
             return PageHarness.Db("SELECT INV_SQ, ITEM_CD, INV_QT, INV_UM, INV_AM, VAT_AM FROM INVOICE_L WHERE CO_CD = '1000' AND INV_NO = @p1 ORDER BY INV_SQ", invNo);
@@ -191,9 +199,7 @@ namespace Selneza.Tests.Pages
             {
                 using (PageHarness h = new PageHarness())
                 {
-                    AddLine(h, "I001", "2", "56.5");
-                    h.Title("_btn_Sav");
-                    invNo = Text(h, "l_INV_NO");
+                    invNo = SaveNew(h, "I001", "2", "56.5");
                     Assert.Contains("保存成功...", h.Frame.Messages);
                     Assert.Equal("T002", PageHarness.Db("SELECT TR_CD FROM INVOICE_H WHERE INV_NO = @p1", invNo).Rows[0][0]);
                     Assert.Equal("1", Grid(h)[1, "INV_SQ"].ToString());
@@ -295,9 +301,7 @@ namespace Selneza.Tests.Pages
             {
                 using (PageHarness h = new PageHarness())
                 {
-                    AddLine(h, "I001", "1", "10");
-                    h.Title("_btn_Sav");
-                    invNo = Text(h, "l_INV_NO");
+                    invNo = SaveNew(h, "I001", "1", "10");
 
                     h.Frame.Answers.Enqueue(DialogResult.No);
                     h.Page.DoToolBarDelete();
@@ -355,9 +359,7 @@ namespace Selneza.Tests.Pages
             {
                 using (PageHarness h = new PageHarness())
                 {
-                    AddLine(h, "I001", "1", "10");
-                    h.Title("_btn_Sav");
-                    invNo = Text(h, "l_INV_NO");
+                    invNo = SaveNew(h, "I001", "1", "10");
                     h.Get<L_Text>("l_REMARK_DC").AControl.Focus();
                     h.Frame.Messages.Clear();
                     Assert.True(h.Page.OnToolBarClose());

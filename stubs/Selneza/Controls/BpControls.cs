@@ -378,19 +378,9 @@ namespace Selneza.Asp.Windows.BpControls
     /// <summary>Date range: AControl from, BControl to.</summary>
     public class L_Date_Date : L_Date
     {
-        private readonly Label m_tilde;
-
         public L_Date_Date()
         {
-            m_tilde = DateRange.AddTilde(this);
-            BControl = new DateBoxExt { Location = new Point(AControl.Right + 14, 0) };
-            Controls.Add(BControl);
-        }
-
-        protected override void OnLayout(LayoutEventArgs e)
-        {
-            if (BControl != null) DateRange.PlaceTilde(m_tilde, AControl, BControl);
-            base.OnLayout(e);
+            BControl = DateRange.AddTo(this, AControl);
         }
 
         public DateBoxExt BControl { get; private set; }
@@ -410,19 +400,9 @@ namespace Selneza.Asp.Windows.BpControls
     /// <summary>Date range (the Jp kind): AControl from, BControl to.</summary>
     public class L_Date_DateJp : L_DateJp
     {
-        private readonly Label m_tilde;
-
         public L_Date_DateJp()
         {
-            m_tilde = DateRange.AddTilde(this);
-            BControl = new DateBoxExt { Location = new Point(AControl.Right + 14, 0) };
-            Controls.Add(BControl);
-        }
-
-        protected override void OnLayout(LayoutEventArgs e)
-        {
-            if (BControl != null) DateRange.PlaceTilde(m_tilde, AControl, BControl);
-            base.OnLayout(e);
+            BControl = DateRange.AddTo(this, AControl);
         }
 
         public DateBoxExt BControl { get; private set; }
@@ -452,19 +432,17 @@ namespace Selneza.Asp.Windows.BpControls
         }
     }
 
-    /// <summary>The "~" between the two boxes of a date range.</summary>
+    /// <summary>The second box of a date range, with the "~" kept between the two boxes.</summary>
     internal static class DateRange
     {
-        public static Label AddTilde(Control owner)
+        public static DateBoxExt AddTo(Control owner, DateBoxExt from)
         {
             Label tilde = new Label { Text = "~", AutoSize = false, TextAlign = ContentAlignment.MiddleCenter };
+            DateBoxExt to = new DateBoxExt { Location = new Point(from.Right + 14, 0) };
             owner.Controls.Add(tilde);
-            return tilde;
-        }
-
-        public static void PlaceTilde(Label tilde, DateBoxExt from, DateBoxExt to)
-        {
-            tilde.Bounds = new Rectangle(from.Right, from.Top, Math.Max(to.Left - from.Right, 0), from.Height);
+            owner.Controls.Add(to);
+            owner.Layout += (s, e) => tilde.Bounds = new Rectangle(from.Right, from.Top, Math.Max(to.Left - from.Right, 0), from.Height);
+            return to;
         }
     }
 
