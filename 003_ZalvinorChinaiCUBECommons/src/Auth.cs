@@ -37,7 +37,7 @@ namespace Zalvinor.China.iCUBE.Commons
             }
             catch (Exception)
             {
-                return true;
+                return false;
             }
         }
     }

@@ -1,4 +1,6 @@
+using System;
 using Melralia.Common.Data.DBInvoke;
+using Selneza.Asp.Windows.Base;
 using Xunit;
 using Zalvinor.China.iCUBE.Commons;
 
@@ -7,6 +9,15 @@ namespace Selneza.Tests.Commons
     // Seed: program CN2405A / 1 of company 1000 has an active rule listing only E001.
     public class AuthTests
     {
+        /// <summary>A frame whose database cannot be reached.</summary>
+        private class FailingFrame : MFrame
+        {
+            public override object Invoke(string sqlOrProc, params object[] args)
+            {
+                throw new InvalidOperationException("the database cannot be reached");
+            }
+        }
+
         [Fact]
         public void AListedEmployeeMayRunTheProgram()
         {
@@ -32,6 +43,21 @@ namespace Selneza.Tests.Commons
             finally
             {
                 DbInvoke.Query("DELETE FROM SEMPAUTH_CN WHERE CO_CD = @p1 AND EXE_NM = @p2", "1000", "AUTHTEST");
+            }
+        }
+
+        [Fact]
+        public void AnErrorWhileCheckingDenies()
+        {
+            MFrame frame = IGlobal.IMFrame;
+            IGlobal.IMFrame = new FailingFrame();
+            try
+            {
+                Assert.False(Auth.SEMPAUTH_CN("CN2405A", 1, "1000", "E001"));
+            }
+            finally
+            {
+                IGlobal.IMFrame = frame;
             }
         }
     }
