@@ -10,6 +10,8 @@ namespace Selneza.Tests.ExcelLoading
     // book.xlsx and book.xls hold the same two sheets:
     //   Items:  CODE | NAME | RATE / 코드 | 품명 | 비율 / A01 | Bolt | 1.5E-05 / A02 | Nut | 12.5
     //   Prices: CODE | PRICE / A01 | 300
+    // headers.xlsx, sheet Items: CODE | " NAME " | "UNIT<line break>PRICE" | RATE / 코드 | 품명 | 단가 | 비율 /
+    //   A01 | Bolt | 300 | (no cell) / A02 | Nut | 12.5 | 0.5
     // nosheets.xlsx is a workbook without sheets.
     public class ExcelTests
     {
@@ -42,6 +44,16 @@ namespace Selneza.Tests.ExcelLoading
             Assert.Equal(2, dt.Rows.Count);
             Assert.Equal(new object[] { "A01", "Bolt", "0.000015" }, dt.Rows[0].ItemArray);
             Assert.Equal(new object[] { "A02", "Nut", "12.5" }, dt.Rows[1].ItemArray);
+        }
+
+        [Fact]
+        public void StartLoadExcelFindsHeadersWithSpacesOrLineBreaksAndLeavesAMissingCellEmpty()
+        {
+            DataTable dt = new Excel().StartLoadExcel(DataFile("headers.xlsx"));
+
+            Assert.Equal(new[] { "CODE", "NAME", "UNITPRICE", "RATE" }, new[] { dt.Columns[0].ColumnName, dt.Columns[1].ColumnName, dt.Columns[2].ColumnName, dt.Columns[3].ColumnName });
+            Assert.Equal(new object[] { "A01", "Bolt", "300", DBNull.Value }, dt.Rows[0].ItemArray);
+            Assert.Equal(new object[] { "A02", "Nut", "12.5", "0.5" }, dt.Rows[1].ItemArray);
         }
 
         [Fact]
@@ -85,6 +97,13 @@ namespace Selneza.Tests.ExcelLoading
             DataTable prices = result.DataSource.Tables["Prices"];
             Assert.Equal(new object[] { "A01", "300" }, prices.Rows[0].ItemArray);
             Assert.Equal("PRICE", prices.Columns[1].ColumnName);
+
+            // a parameter as its constructor leaves it: every sheet from its first row, lettered columns
+            result = new Excel().LoadExcel(new ExcelLoadParameter(DataFile("book.xlsx")));
+            Assert.Equal(ExcelLoadResultType.OK, result.ResultType);
+            items = result.DataSource.Tables["Items"];
+            Assert.Equal("A", items.Columns[0].ColumnName);
+            Assert.Equal(new object[] { "CODE", "NAME", "RATE" }, items.Rows[0].ItemArray);
         }
 
         [Fact]
@@ -98,6 +117,8 @@ namespace Selneza.Tests.ExcelLoading
             Assert.Equal("B", prices.Columns[1].ColumnName);
             Assert.Equal(new object[] { "CODE", "PRICE" }, prices.Rows[0].ItemArray);
             Assert.Equal(new object[] { "A01", "300" }, prices.Rows[1].ItemArray);
+
+            Assert.Equal(ExcelLoadResultType.NotFoundSheet, LoadExcel(DataFile("book.xls"), "Stock", -1, 0).ResultType);
         }
 
         [Fact]

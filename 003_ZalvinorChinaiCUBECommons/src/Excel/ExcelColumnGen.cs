@@ -33,7 +33,7 @@ namespace Zalvinor.China.iCUBE.Commons.Excel
             if (num1 != 0)
             {
                 --num1;
-                strKey = GetAlpha(num1) + GetAlpha(num2);
+                strKey = GetAlphabatName(num1) + GetAlpha(num2);
             }
             else
                 strKey = GetAlpha(num2);

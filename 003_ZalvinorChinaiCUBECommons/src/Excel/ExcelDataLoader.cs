@@ -26,7 +26,16 @@ namespace Zalvinor.China.iCUBE.Commons.Excel
       , int startDataRow
       )
         {
-            m_Book.Load(fileName);
+            try
+            {
+                m_Book.Load(fileName);
+            }
+            catch
+            {
+                // 로드 실패 시 생성자가 예외로 끝나 호출측은 loader 를 받지 못하므로 여기서 Book 을 해제함.
+                Dispose();
+                throw;
+            }
             m_HeaderRow = headerRow;
             m_StartDataRow = startDataRow;
         }
@@ -83,7 +92,7 @@ namespace Zalvinor.China.iCUBE.Commons.Excel
                 XLCell cell = sheet.GetCell(HeaderRow, col);
                 if (cell != null && cell.Value != null && !cell.Value.ToString().Trim().Equals(string.Empty))
                 {
-                    dt.Columns.Add(cell.Value.ToString().Replace("\r", "").Replace("\n", "").Replace("\t", ""), typeof(string));
+                    dt.Columns.Add(cell.Value.ToString().Replace("\r", "").Replace("\n", "").Replace("\t", "").Trim(), typeof(string));
                 }
             }
             // 큰 건수는 filter, sort 등이 성능이 느리므로 BeginLoadData/EndLoadData 로 DataTable 을 구성함.
@@ -96,7 +105,8 @@ namespace Zalvinor.China.iCUBE.Commons.Excel
                     XLCell dataCell = sheet.GetCell(HeaderRow, col);
                     if (dataCell != null && dataCell.Value != null && !dataCell.Value.ToString().Trim().Equals(string.Empty))
                     {
-                        if (isAddCol(dt, dataCell.Value.ToString().Trim()))
+                        string colName = dataCell.Value.ToString().Replace("\r", "").Replace("\n", "").Replace("\t", "").Trim();
+                        if (isAddCol(dt, colName))
                         {
                             //지수 표기(E)된 숫자는 decimal 로 변환하고, 그 외에는 string 으로 반환.
                             XLCell cell = sheet.GetCell(row, col);
@@ -105,20 +115,20 @@ namespace Zalvinor.China.iCUBE.Commons.Excel
                                 string strTmp = cell.Value.ToString().Replace("\r", "").Replace("\n", "").Replace("\t", "");
                                 if (!(cell.Value.GetType() == typeof(double) || cell.Value.GetType() == typeof(float)) || !strTmp.ToUpper().Contains("E"))
                                 {
-                                    newRow[dataCell.Value.ToString().Trim()] = strTmp;
+                                    newRow[colName] = strTmp;
                                 }
                                 else
                                 {
                                     double dGubun;
                                     if (double.TryParse(strTmp, out dGubun))
                                     {
-                                        newRow[dataCell.Value.ToString().Trim()] = (decimal)(double)dGubun;
+                                        newRow[colName] = (decimal)(double)dGubun;
                                     }
                                 }
                             }
                             else
                             {
-                                newRow[dataCell.Value.ToString().Trim()] = null;
+                                newRow[colName] = DBNull.Value;
                             }
                         }
                     }

@@ -74,7 +74,8 @@ namespace Zalvinor.China.iCUBE.Commons.Excel
                         }
 
                         rtn.DataSource = dataset;
-                        rtn.ResultType = ExcelLoadResultType.OK;
+                        // 지정한 sheet 가 없으면 빈 DataSet 이므로 NotFoundSheet 를 반환
+                        rtn.ResultType = dataset.Tables.Count > 0 ? ExcelLoadResultType.OK : ExcelLoadResultType.NotFoundSheet;
                     }
                     else
                     {
@@ -112,7 +113,7 @@ namespace Zalvinor.China.iCUBE.Commons.Excel
                     //컬럼명 세팅
                     for (int ii = 0; ii < sheet.Columns.Count; ii++)
                     {
-                        if (sheet[headRowIndex, ii].Value != null && !sheet[headRowIndex, ii].Value.ToString().Trim().Equals(string.Empty))
+                        if (sheet[headRowIndex, ii].Value != null && !sheet[headRowIndex, ii].Value.ToString().Trim().Equals(string.Empty) && !dtbl.Columns.Contains(sheet[headRowIndex, ii].Value.ToString().Trim()))
                         {
                             dtbl.Columns.Add(sheet[headRowIndex, ii].Value.ToString().Trim());
                         }
@@ -170,7 +171,7 @@ namespace Zalvinor.China.iCUBE.Commons.Excel
             this.FilePath = filepath;
             this.SheetName = string.Empty;
             this.HeadRowIndex = -1;
-            this.StartRowIndex = -1;
+            this.StartRowIndex = 0;
         }
     }
 
