@@ -177,6 +177,8 @@ namespace Zalvinor.China.iCUBE.Commons
                     item.Name = _PageCallParams[iSeq].ContextMenuItemName;
                     item.Text = _bIsProgress ? string.Format(LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "Selneza.Asp.Pages.Common.BPM4", 1114, "[{0}] 이력정보"), IGlobal.CurrentPage.PageName)
                                 : string.Format(LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "Selneza.Asp.Pages.Common.BPM4", 1115, "[{0}] 메뉴로 이동"), _PageCallParams[iSeq].MenuText);
+                    // item_Click reads the grid from Tag.
+                    item.Tag = flex;
 
                     parent.DropDownItems.Add(item);
                 }
@@ -211,7 +213,7 @@ namespace Zalvinor.China.iCUBE.Commons
                     bool bIsHasAlready = false;
                     for (int iSeq = 0; iSeq < _PageCallParams.Count; iSeq++)
                     {
-                        if (_PageCallParams[iSeq].ContextMenuItemName.Equals(sTableName, StringComparison.CurrentCultureIgnoreCase))
+                        if (_PageCallParams[iSeq].ContextMenuItemName.Equals(new PageCallParam(sTableName, sMenuText, sColumNames).ContextMenuItemName, StringComparison.CurrentCultureIgnoreCase))
                         {
                             bIsHasAlready = true;
                             break;
@@ -360,7 +362,8 @@ namespace Zalvinor.China.iCUBE.Commons
                             continue;
                         }
                         // The search runs from the end, so the item goes after the last separator.
-                        // If the last separator is also the final entry, the item is appended.
+                        // If the last separator is also the final entry, or there is no separator,
+                        // the item is appended.
                         for (int iPos = e.GridContext.Items.Count - 1; iPos >= 0; iPos--)
                         {
                             if (!(e.GridContext.Items[iPos] is ToolStripSeparator))
@@ -377,6 +380,10 @@ namespace Zalvinor.China.iCUBE.Commons
                                 e.GridContext.Items.Insert(iPos + 1, item); //그리드에 컨텍스트 메뉴 항목 추가
                                 break;
                             }
+                        }
+                        if (!e.GridContext.Items.Contains(item))
+                        {
+                            e.GridContext.Items.Add(item);
                         }
                     }
                 }
@@ -598,9 +605,11 @@ namespace Zalvinor.China.iCUBE.Commons
                                 // Cancelling the dialog ends the click without opening any page.
                                 if (DialogResult.OK != _frmNoneID.ShowDialog())
                                 {
+                                    _frmNoneID.Dispose();
                                     break;
                                 }
                                 DataRow selectedRow = _frmNoneID.SelectedDataRow;
+                                _frmNoneID.Dispose();
                                 // The row chosen in the history dialog supplies its own table name
                                 // and keys in the columns TABLE_NM, NB1, SQ1, SQ2 and NB2. The
                                 // page opened can therefore belong to a different table than the

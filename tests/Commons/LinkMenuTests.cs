@@ -158,6 +158,39 @@ namespace Selneza.Tests.Commons
         }
 
         [Fact]
+        public void AGridMenuWithEntriesButNoSeparatorGetsTheLinkAfterThem()
+        {
+            FlexGrid grid = InvoiceGrid();
+            new LinkMenuInFlexGrid(grid, "INVOICE_H", "销货发票", "INV_NO");
+            ContextMenuStrip menu = grid.FlexGridV2.ContextMenuStrip;
+            menu.Items.Add("复制");
+
+            menu.Show(grid, new Point(20, 30));
+            Application.DoEvents();
+            string[] texts = menu.Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray();
+            menu.Close();
+
+            Assert.Equal(new[] { "复制", "[销货发票] 메뉴로 이동" }, texts);
+            Assert.Empty(m_frame.Errors);
+        }
+
+        [Fact]
+        public void ALinkItemUnderAParentMenuItemOpensTheCurrentRowsPage()
+        {
+            FlexGrid grid = InvoiceGrid();
+            ToolStripMenuItem parent = new ToolStripMenuItem("联查");
+            new LinkMenuInFlexGrid(parent, false, grid, "INVOICE_H", "销货发票", "INV_NO");
+            grid.Select(GridRowOf(grid, SeedInvoice), "INV_NO", true);
+
+            parent.DropDownItems[0].PerformClick();
+            Application.DoEvents();
+
+            Assert.Empty(m_frame.Errors);
+            Assert.Equal("CN2405A", OpenPages().Single().Page.GetType().Name);
+            Assert.Equal(SeedInvoice, ((LinkMenuInFlexGrid.PageCalledParam)m_frame.Calls.Single().Parameter).CalledDataRow["NB1"]);
+        }
+
+        [Fact]
         public void ADocumentWithoutAMenuOpensNothing()
         {
             LinkMenuInFlexGrid.MenuCallExecute("INVOICE_H", "NOSUCHINVOICE", 0);
