@@ -304,13 +304,13 @@ namespace Selneza.Asp.Pages.Etc
 
 			if(inv_fg=="01")
 			{
-				// A stored ini value overrides the default, which is 0 for "01" and 1 for any
-				// other inv_fg.
-				this.oCond_INV_FG.SelectedIndex = this.m_IniReader.ReadInteger("oCond_INV_FG_IDX", 0);
+				// The loaded invoice shows its own kind: index 0 for "01" and 1 for any other
+				// inv_fg.
+				this.oCond_INV_FG.SelectedIndex = 0;
 			}
 			else
 			{
-				this.oCond_INV_FG.SelectedIndex = this.m_IniReader.ReadInteger("oCond_INV_FG_IDX", 1);
+				this.oCond_INV_FG.SelectedIndex = 1;
 			}
 
 			if(tax_fg=="1")
@@ -430,21 +430,20 @@ namespace Selneza.Asp.Pages.Etc
 					{
 						drinvoicel["INV_AM"] = dtL.Rows[i]["CLSH_AM"].ToString();					
 						// The unit price is amount over quantity, rounded to 11 decimals; for
-						// example, 100 / 3 gives 33.33333333333. A CLS_QT of 0 makes the decimal
-						// division throw.
-						drinvoicel["INV_UM"] = Math.Round(dtL.Rows[i]["CLSH_AM"].GetDecimal() / dtL.Rows[i]["CLS_QT"].GetDecimal(),11);			
+						// example, 100 / 3 gives 33.33333333333. A CLS_QT of 0 gives a price of 0.
+						drinvoicel["INV_UM"] = dtL.Rows[i]["CLS_QT"].GetDecimal() == 0 ? 0 : Math.Round(dtL.Rows[i]["CLSH_AM"].GetDecimal() / dtL.Rows[i]["CLS_QT"].GetDecimal(),11);			
 					}
 					else
 					{
 						drinvoicel["INV_AM"] = dtL.Rows[i]["CLSG_AM"].ToString();					
-						drinvoicel["INV_UM"] = Math.Round(dtL.Rows[i]["CLSG_AM"].GetDecimal() / dtL.Rows[i]["CLS_QT"].GetDecimal(),11);			
+						drinvoicel["INV_UM"] = dtL.Rows[i]["CLS_QT"].GetDecimal() == 0 ? 0 : Math.Round(dtL.Rows[i]["CLSG_AM"].GetDecimal() / dtL.Rows[i]["CLS_QT"].GetDecimal(),11);			
 					}
 
 					drinvoicel["VAT_AM"] = dtL.Rows[i]["CLSV_AM"].ToString();		
 
-					// Grid row 0 is the fixed header, so data row i is written at grid row i + 1.
+					// The row just added is the grid's last row, below any rows already there.
 					// Loaded rows start checked so that the save loop inserts them.
-					this._flexL.SetCheckState(i + 1, CHECK_STATE.Checked); 
+					this._flexL.SetCheckState(this._flexL.Rows.Count - 1, CHECK_STATE.Checked); 
 					_flexL.AddFinished("VAT_AM",true);
 				}
 			}
@@ -483,17 +482,17 @@ namespace Selneza.Asp.Pages.Etc
 					if(cbx_vat.Checked)
 					{
 						drinvoicel["INV_AM"] = dtLS.Rows[i]["CLSH_AM"].ToString();					
-						drinvoicel["INV_UM"] = Math.Round(dtLS.Rows[i]["CLSH_AM"].GetDecimal() / dtLS.Rows[i]["CLS_QT"].GetDecimal(),11);			
+						drinvoicel["INV_UM"] = dtLS.Rows[i]["CLS_QT"].GetDecimal() == 0 ? 0 : Math.Round(dtLS.Rows[i]["CLSH_AM"].GetDecimal() / dtLS.Rows[i]["CLS_QT"].GetDecimal(),11);			
 					}
 					else
 					{
 						drinvoicel["INV_AM"] = dtLS.Rows[i]["CLSG_AM"].ToString();					
-						drinvoicel["INV_UM"] = Math.Round(dtLS.Rows[i]["CLSG_AM"].GetDecimal() / dtLS.Rows[i]["CLS_QT"].GetDecimal(),11);			
+						drinvoicel["INV_UM"] = dtLS.Rows[i]["CLS_QT"].GetDecimal() == 0 ? 0 : Math.Round(dtLS.Rows[i]["CLSG_AM"].GetDecimal() / dtLS.Rows[i]["CLS_QT"].GetDecimal(),11);			
 					}
 
 					drinvoicel["VAT_AM"] = dtLS.Rows[i]["CLSV_AM"].ToString();		
 
-					this._flexL.SetCheckState(i + 1, CHECK_STATE.Checked); 
+					this._flexL.SetCheckState(this._flexL.Rows.Count - 1, CHECK_STATE.Checked); 
 					this._flexL.AddFinished();
 				}
 
@@ -527,6 +526,7 @@ namespace Selneza.Asp.Pages.Etc
 				{
 					CN2405A_DIV div_popup = new CN2405A_DIV(this, this.oCond_DIV_CD.AControl.Text.ToString(), this.oCond_DIV_CD.CControl.Text.ToString());
 					div_popup.ShowDialog();
+					div_popup.Dispose();
 				}
 
 				if(((TitleBar.ButtonVS)(sender)).Equals(this._btn_STRADE))
@@ -536,6 +536,7 @@ namespace Selneza.Asp.Pages.Etc
 					{
 						CN2405A_TRADE div_popup = new CN2405A_TRADE(this, this.oCond_TR_CD.AControl.Text.ToString(), this.oCond_TR_CD.CControl.Text.ToString());
 						div_popup.ShowDialog();
+						div_popup.Dispose();
 					}
 					else
 					{

@@ -311,7 +311,7 @@ namespace Selneza.Asp.Pages.Etc {
                         _flexL[e.Row, "VAT_AM"] = vat_am;
                         _flexL[e.Row, "INV_AM"] = inv_am;
                     } else {    // 금액 입력
-                        if (inv_am != 0) {
+                        if (inv_am != 0 && inv_qt != 0) {
                             if (vat_fg_kind == 1)   // 含税额计算方式
                             {
                                 // The unit price uses Math.Round to 11 places, which rounds
@@ -345,7 +345,7 @@ namespace Selneza.Asp.Pages.Etc {
                         _flexL[e.Row, "VAT_AM"] = vat_am;
                         _flexL[e.Row, "INV_AM"] = inv_am;
                     } else {
-                        if (inv_am != 0) {
+                        if (inv_am != 0 && inv_um != 0) {
                             if (vat_fg_kind == 1)   // 含税额计算方式
                             {
                                 // The quantity is rounded with setting "02", while amounts and tax

@@ -467,10 +467,9 @@ namespace Selneza.Asp.Pages.Etc
                 {
 
                     object[] objRet = (object[])IMCA.IMFrame.Invoke("USP_CN2405A_INVOICE_L_INSERT", objParam);
-                    // The indexer without a row index writes to the grid's current row. The first
-                    // returned value becomes that row's INV_SQ, and later updates and deletes use
-                    // it to find the line.
-                    _flexL["INV_SQ"] = objRet[0];
+                    // The first returned value becomes the inserted row's INV_SQ, and later updates
+                    // and deletes use it to find the line.
+                    row["INV_SQ"] = objRet[0];
                     // A new blank row is added only when the current row is the last one. For
                     // example, with Rows.Count 5 and Row 4, a row is added; with Row 2, nothing is
                     // added.

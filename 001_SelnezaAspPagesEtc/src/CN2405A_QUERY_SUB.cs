@@ -668,8 +668,8 @@ namespace Selneza.Asp.Pages.Etc
             DataTable dt = (DataTable)IGlobal.IMFrame.Invoke("USP_CN2405A_SUB_H_SELECT", parameters);
             this._flexH.SetDataSource(dt);
 
-            // When the query returns no invoices the line grid is left untouched, so it can still
-            // show lines from an earlier query.
+            // When the query returns no invoices the line grid is emptied, so it shows no lines
+            // from an earlier query.
             if (dt.Rows.Count > 0)
             {
                 int p = 0;
@@ -684,6 +684,10 @@ namespace Selneza.Asp.Pages.Etc
 
                 DataTable dt2 = (DataTable)IGlobal.IMFrame.Invoke("USP_CN2405A_INVOICE_L_SELECT", parameters2);
                 this._flexL.SetDataSource(dt2);
+            }
+            else if (this._flexL.DataTable != null)
+            {
+                this._flexL.SetDataSource(this._flexL.DataTable.Clone());
             }
         }
 

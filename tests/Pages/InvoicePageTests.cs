@@ -180,6 +180,16 @@ namespace Selneza.Tests.Pages
                 Assert.Equal("09", grid[row, "VAT_FG"]);
                 Assert.Equal(9.33m, Convert.ToDecimal(grid[row, "VAT_AM"]));
                 Assert.Equal("226.00", ((Control)grid).Controls.Find("footer_INV_AM", true)[0].Text);
+
+                // a line with an amount and no price: the quantity set to 0, then the price set to 0
+                // with no quantity, keep the amount
+                row = AddLine(h, "I001", "2", "0");
+                grid[row, "INV_AM"] = 100m;
+                PageHarness.Edit(grid, row, "INV_QT", "0");
+                grid[row, "INV_UM"] = 5m;
+                PageHarness.Edit(grid, row, "INV_UM", "0");
+                Assert.Equal(100m, Convert.ToDecimal(grid[row, "INV_AM"]));
+                Assert.Empty(h.Frame.Errors);
             }
             using (PageHarness h = new PageHarness())
             {

@@ -1,9 +1,11 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using Selneza.Asp.Pages.Etc;
+using Selneza.Asp.Windows.Base;
 using Selneza.Asp.Windows.BpControls;
 using Selneza.Asp.Windows.OneControls.FlexGrids;
 using Selneza.Asp.Windows.OneControls.OneGrids;
@@ -87,6 +89,9 @@ namespace Selneza.Tests.Pages
         [Fact]
         public void LoadingAConfirmedInvoiceLocksHeaderAndLines()
         {
+            // the invoice kind last chosen (01) is stored; the loaded invoice shows its own (02)
+            string ini = Path.Combine(IGlobal.InfoSys.ExecuteDir, "NeoICube.ini");
+            File.WriteAllText(ini, "[COZ0020]\r\noCond_INV_FG_IDX=0\r\n");
             using (PageHarness h = new PageHarness())
             {
                 OnDialog<CN2405A_QUERY_SUB>(dlg =>
@@ -105,8 +110,10 @@ namespace Selneza.Tests.Pages
                 FlexGrid grid = h.Get<FlexGrid>("_flexL");
                 Assert.Equal(new[] { "I003" }, Column(grid, "ITEM_CD"));
                 Assert.True(grid.FlexGridV2.ReadOnly);
+                Assert.Equal("02", h.Get<L_Combo>("oCond_INV_FG").SelectedValue);
                 Assert.Empty(h.Frame.Errors);
             }
+            File.Delete(ini);
         }
 
         [Fact]
