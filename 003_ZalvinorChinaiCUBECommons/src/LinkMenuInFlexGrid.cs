@@ -208,12 +208,13 @@ namespace Zalvinor.China.iCUBE.Commons
                 {
                     sTableName += "_LS";
                 }
+                PageCallParam callParam = new PageCallParam(sTableName, sMenuText, sColumNames);
                 if (_PageCallParams != null)
                 {
                     bool bIsHasAlready = false;
                     for (int iSeq = 0; iSeq < _PageCallParams.Count; iSeq++)
                     {
-                        if (_PageCallParams[iSeq].ContextMenuItemName.Equals(new PageCallParam(sTableName, sMenuText, sColumNames).ContextMenuItemName, StringComparison.CurrentCultureIgnoreCase))
+                        if (_PageCallParams[iSeq].ContextMenuItemName.Equals(callParam.ContextMenuItemName, StringComparison.CurrentCultureIgnoreCase))
                         {
                             bIsHasAlready = true;
                             break;
@@ -228,7 +229,7 @@ namespace Zalvinor.China.iCUBE.Commons
                 {
                     _PageCallParams = new List<PageCallParam>();
                 }
-                    _PageCallParams.Add(new PageCallParam(sTableName, sMenuText, sColumNames));
+                    _PageCallParams.Add(callParam);
             }
             catch (Exception ex)
             {

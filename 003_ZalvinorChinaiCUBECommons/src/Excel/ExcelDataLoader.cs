@@ -92,7 +92,7 @@ namespace Zalvinor.China.iCUBE.Commons.Excel
                 XLCell cell = sheet.GetCell(HeaderRow, col);
                 if (cell != null && cell.Value != null && !cell.Value.ToString().Trim().Equals(string.Empty))
                 {
-                    dt.Columns.Add(cell.Value.ToString().Replace("\r", "").Replace("\n", "").Replace("\t", "").Trim(), typeof(string));
+                    dt.Columns.Add(GetColName(cell), typeof(string));
                 }
             }
             // 큰 건수는 filter, sort 등이 성능이 느리므로 BeginLoadData/EndLoadData 로 DataTable 을 구성함.
@@ -105,7 +105,7 @@ namespace Zalvinor.China.iCUBE.Commons.Excel
                     XLCell dataCell = sheet.GetCell(HeaderRow, col);
                     if (dataCell != null && dataCell.Value != null && !dataCell.Value.ToString().Trim().Equals(string.Empty))
                     {
-                        string colName = dataCell.Value.ToString().Replace("\r", "").Replace("\n", "").Replace("\t", "").Trim();
+                        string colName = GetColName(dataCell);
                         if (isAddCol(dt, colName))
                         {
                             //지수 표기(E)된 숫자는 decimal 로 변환하고, 그 외에는 string 으로 반환.
@@ -141,6 +141,16 @@ namespace Zalvinor.China.iCUBE.Commons.Excel
             dt.AcceptChanges();
 
             return dt;
+        }
+
+        /// <summary>
+        /// head 셀의 컬럼명 (줄바꿈, 탭 제거 후 앞뒤 공백 제거). 컬럼 추가와 데이터 조회가 같은 이름을 씀.
+        /// </summary>
+        /// <param name="cell"></param>
+        /// <returns></returns>
+        private static string GetColName(XLCell cell)
+        {
+            return cell.Value.ToString().Replace("\r", "").Replace("\n", "").Replace("\t", "").Trim();
         }
 
         /// <summary>
