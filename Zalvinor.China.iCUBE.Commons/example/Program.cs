@@ -3,8 +3,8 @@
 // With the argument "link" it shows this month's invoices of the user's division in a grid wired
 // with LinkMenuInFlexGrid: a double-click on a row opens the page that owns the invoice (CN2405A)
 // through the host's frame, as the ERP program does.
-// Run: bash stubs/db/start.sh && dotnet build 003_ZalvinorChinaiCUBECommons/example/Example.csproj
-//      && mono 003_ZalvinorChinaiCUBECommons/example/bin/Debug/Example.exe [link]
+// Run: bash stubs/db/start.sh && dotnet build Zalvinor.China.iCUBE.Commons/example/Example.csproj
+//      && mono Zalvinor.China.iCUBE.Commons/example/bin/Debug/Example.exe [link]
 using System;
 using System.Data;
 using System.Text;
