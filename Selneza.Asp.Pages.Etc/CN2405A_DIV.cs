@@ -107,7 +107,7 @@ namespace Selneza.Asp.Pages.Etc
             oCond_PAYEE_CD.CControl.Text = dt.Rows[0]["KOR_NM"].ToString();
         }
     
-        private void CN2209A_Config2_FormClosed(object sender, FormClosedEventArgs e)
+        private void CN2405A_DIV_FormClosed(object sender, FormClosedEventArgs e)
         {
 
         }
@@ -820,7 +820,7 @@ namespace Selneza.Asp.Pages.Etc
             this.ClientSize = new System.Drawing.Size(759, 297);
             this.Name = "CN2405A_DIV";
             this.TitleText = "销方税务信息登记";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.CN2209A_Config2_FormClosed);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.CN2405A_DIV_FormClosed);
             this._MainArea.ResumeLayout(false);
             this.oneGridItem1.ResumeLayout(false);
             this.panelExt1.ResumeLayout(false);

@@ -256,7 +256,7 @@ namespace Selneza.Asp.Pages.Etc {
             this._flexD.SetEnd();
         }
 
-        private void CN2209A_Config2_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e) {
+        private void CN2405A_LSALECLS_SUB_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e) {
         }
 
         #region Dispose
@@ -727,7 +727,7 @@ namespace Selneza.Asp.Pages.Etc {
             this.Controls.Add(this.splitContainerExt1);
             this.Name = "CN2405A_LSALECLS_SUB";
             this.TitleText = "结账适用";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.CN2209A_Config2_FormClosed);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.CN2405A_LSALECLS_SUB_FormClosed);
             this.Controls.SetChildIndex(this._MainArea, 0);
             this.Controls.SetChildIndex(this.splitContainerExt1, 0);
             this.Controls.SetChildIndex(this.panelExt9, 0);

@@ -198,9 +198,9 @@ namespace Selneza.Asp.Pages.Etc
 
         #region event
         /// <summary>
-        /// CN2209A_Config2_FormClosed
+        /// CN2405A_QUERY_SUB_FormClosed
         /// </summary>
-        private void CN2209A_Config2_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
+        private void CN2405A_QUERY_SUB_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
         {
 
         }
@@ -570,7 +570,7 @@ namespace Selneza.Asp.Pages.Etc
             this.Controls.Add(this.splitContainerExt1);
             this.Name = "CN2405A_QUERY_SUB";
             this.TitleText = "发票查询";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.CN2209A_Config2_FormClosed);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.CN2405A_QUERY_SUB_FormClosed);
             this.Controls.SetChildIndex(this._MainArea, 0);
             this.Controls.SetChildIndex(this.splitContainerExt1, 0);
             this.Controls.SetChildIndex(this.panelExt9, 0);

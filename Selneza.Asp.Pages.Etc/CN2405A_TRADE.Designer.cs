@@ -620,7 +620,7 @@ namespace Selneza.Asp.Pages.Etc
             this.ClientSize = new System.Drawing.Size(759, 297);
             this.Name = "CN2405A_TRADE";
             this.TitleText = "购方税务信息登记";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.CN2209A_Config2_FormClosed);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.CN2405A_TRADE_FormClosed);
             this._MainArea.ResumeLayout(false);
             this.oneGridItem1.ResumeLayout(false);
             this.panelExt1.ResumeLayout(false);

@@ -51,7 +51,7 @@ namespace Selneza.Asp.Pages.Etc
             this.l_P_TAX_E_MAIL.AControl.Text = dt.Rows[0]["P_TAX_E_MAIL"].ToString();
         }
 
-        private void CN2209A_Config2_FormClosed(object sender, FormClosedEventArgs e)
+        private void CN2405A_TRADE_FormClosed(object sender, FormClosedEventArgs e)
         {
 
         }
