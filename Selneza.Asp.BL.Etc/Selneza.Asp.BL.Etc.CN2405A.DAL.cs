@@ -426,7 +426,7 @@ namespace Selneza.Asp.BL.Etc
         /// Set_CN2405A_INVOICE_L_UPDATE
         /// </summary>
         /// <param name="co_cd"></param>
-        /// <param name="dic_cd"></param>
+        /// <param name="div_cd"></param>
         /// <param name="inv_no"></param>
         /// <param name="inv_sq"></param>
         /// <param name="item_cd"></param>
@@ -439,13 +439,12 @@ namespace Selneza.Asp.BL.Etc
         /// <param name="cls_nb"></param>
         /// <param name="cls_sq"></param>
         /// 내AP-매출관리팀-매출계산서
-        public void Set_CN2405A_INVOICE_L_UPDATE(string co_cd, string dic_cd, string inv_no, decimal inv_sq, string item_cd, string vat_fg, decimal inv_qt, decimal inv_um, decimal inv_am, decimal vat_am, string insert_id, string cls_nb, decimal cls_sq)
+        public void Set_CN2405A_INVOICE_L_UPDATE(string co_cd, string div_cd, string inv_no, decimal inv_sq, string item_cd, string vat_fg, decimal inv_qt, decimal inv_um, decimal inv_am, decimal vat_am, string insert_id, string cls_nb, decimal cls_sq)
         {
             try
             {
-                // dic_cd takes the division code's position, so it is matched to the procedure by
-                // position, not by name.
-                object[] obj = new object[] { co_cd, dic_cd, inv_no, inv_sq, item_cd, vat_fg, inv_qt, inv_um, inv_am, vat_am, insert_id, cls_nb, cls_sq };
+                // The values are matched to the procedure's parameters by position, not by name.
+                object[] obj = new object[] { co_cd, div_cd, inv_no, inv_sq, item_cd, vat_fg, inv_qt, inv_um, inv_am, vat_am, insert_id, cls_nb, cls_sq };
                 SetData("USP_CN2405A_INVOICE_L_UPDATE", obj);
             }
             catch (Exception ex)

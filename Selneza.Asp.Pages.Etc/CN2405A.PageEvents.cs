@@ -165,8 +165,8 @@ namespace Selneza.Asp.Pages.Etc {
         private void SelectHeader() {
 
             try {
-                CN2405A_QUERY_SUB ajax = new CN2405A_QUERY_SUB(this, oCond_DIV_CD.AControl.Text.ToString(), oCond_DEPT_CD.AControl.Text.ToString(), oCond_EMP_CD.AControl.Text.ToString());
-                ajax.ShowDialog();    // Modal
+                CN2405A_QUERY_SUB query_popup = new CN2405A_QUERY_SUB(this, oCond_DIV_CD.AControl.Text.ToString(), oCond_DEPT_CD.AControl.Text.ToString(), oCond_EMP_CD.AControl.Text.ToString());
+                query_popup.ShowDialog();    // Modal
 
             } catch (Exception ex) {
                 IGlobal.IMFrame.ShowError(ex);

@@ -534,9 +534,9 @@ namespace Selneza.Asp.Pages.Etc
 					// A buyer code is required before its tax details can be edited.
 					if(this.oCond_TR_CD.AControl.Text.Length>=1)
 					{
-						CN2405A_TRADE div_popup = new CN2405A_TRADE(this, this.oCond_TR_CD.AControl.Text.ToString(), this.oCond_TR_CD.CControl.Text.ToString());
-						div_popup.ShowDialog();
-						div_popup.Dispose();
+						CN2405A_TRADE trade_popup = new CN2405A_TRADE(this, this.oCond_TR_CD.AControl.Text.ToString(), this.oCond_TR_CD.CControl.Text.ToString());
+						trade_popup.ShowDialog();
+						trade_popup.Dispose();
 					}
 					else
 					{

@@ -914,8 +914,8 @@ namespace Selneza.Asp.Pages.Etc {
                 // AfterRowChange for the first row; with no headers the line grid keeps its last
                 // filter.
                 if (_dth.Rows.Count > 0) {
-                    string LFiler = "CLS_NB = '" + this._flexH["CLS_NB"].ToString() + "'";
-                    this._flexL.RowFilter = LFiler;
+                    string LFilter = "CLS_NB = '" + this._flexH["CLS_NB"].ToString() + "'";
+                    this._flexL.RowFilter = LFilter;
 
 
                 }
@@ -967,9 +967,9 @@ namespace Selneza.Asp.Pages.Etc {
         void _flexH_AfterRowChange(object sender, RangeEventArgs e) {
             try {
                 if ((this._flexH.DataTable != null) && (this._flexH.RowCount != 0)) {
-                    int gbn = (e == null) ? this._flexH.Row : e.NewRange.r1;
-                    string LFiler = "CLS_NB = '" + this._flexH[gbn, "CLS_NB"].ToString() + "'";
-                    this._flexL.RowFilter = LFiler;
+                    int iRow = (e == null) ? this._flexH.Row : e.NewRange.r1;
+                    string LFilter = "CLS_NB = '" + this._flexH[iRow, "CLS_NB"].ToString() + "'";
+                    this._flexL.RowFilter = LFilter;
                   
                 }
                 
