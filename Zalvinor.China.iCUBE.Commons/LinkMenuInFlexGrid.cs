@@ -474,7 +474,7 @@ namespace Zalvinor.China.iCUBE.Commons
                 {
                     // The name column is KOR_NM for employees and otherwise the code column with
                     // "_CD" replaced by "_NM". DEPT_CD, for example, becomes DEPT_NM.
-                    string sSiteName = sFieldName.Equals("EMP_CD") ? "KOR_NM" : sFieldName.Replace("_CD", "_NM");
+                    string sNameFieldName = sFieldName.Equals("EMP_CD") ? "KOR_NM" : sFieldName.Replace("_CD", "_NM");
                     string sLanguageKeyChar = String.Empty;
                     // When the application language differs from the FSTLANG setting, a "K" is
                     // appended to the name column. DEPT_NM then becomes DEPT_NMK.
@@ -482,7 +482,7 @@ namespace Zalvinor.China.iCUBE.Commons
                     {
                         sLanguageKeyChar = "K";
                     }
-                    sSiteName += sLanguageKeyChar;
+                    sNameFieldName += sLanguageKeyChar;
                     /* 창고가 들어 간 경우 재고 기준 창고인지 공정기준 창고인지 판단 하여 값이 다르면 메시지를 출력 후 종료함 */
                     if (sFieldName.Equals("WH_CD"))
                     {
@@ -503,7 +503,7 @@ namespace Zalvinor.China.iCUBE.Commons
                                 sCode = string.Format(LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "Selneza.Asp.Pages.Common.BPM4", 1126, "{0} [{1}]{2} 항목은 사원별 통제에 따라 사용할 수 없습니다."),
                                                       (warehouse["BASELOC_FG"].ToString().Equals("0") ? LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "Selneza.Asp.Pages.Common.BPM4", 1040, "창고") : LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "Selneza.Asp.Pages.Common.BPM4", 1042, "공정")),
                                                       row["WH_CD"].ToString(),
-                                                      row[sSiteName].ToString());
+                                                      row[sNameFieldName].ToString());
                                 // The progress mini message is closed before returning, so it does
                                 // not stay over the error the caller shows.
                                 MsgHandler.CloseMiniMsg();
@@ -514,7 +514,7 @@ namespace Zalvinor.China.iCUBE.Commons
                         {
                             sCode = string.Format(LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "Selneza.Asp.Pages.Common.BPM4", 1125, "[{0}]{1} 항목은 사업장 [{2}]{3} 에 존재하지 않습니다."),
                                         row["WH_CD"].ToString(),
-                                        row[sSiteName].ToString(),
+                                        row[sNameFieldName].ToString(),
                                         row["DIV_CD"].ToString(),
                                         row["DIV_NM" + sLanguageKeyChar].ToString());
                             MsgHandler.CloseMiniMsg();
@@ -528,9 +528,9 @@ namespace Zalvinor.China.iCUBE.Commons
                     {
                         sCode = row[sFieldName].ToString();
                     }
-                    if (row.Table.Columns.Contains(sSiteName))
+                    if (row.Table.Columns.Contains(sNameFieldName))
                     {
-                        sName = row[sSiteName].ToString();
+                        sName = row[sNameFieldName].ToString();
                     }
                     bValue = true;
                 }
@@ -602,15 +602,15 @@ namespace Zalvinor.China.iCUBE.Commons
                                 #endregion
                                 // The history dialog is opened with the values of the selected
                                 // row. The user picks a related document from it.
-                                BPM_PROGRRESS_BEFORE_AFTER _frmNoneID = new BPM_PROGRRESS_BEFORE_AFTER(tableName, sSlipNb1, nSlipSq1, nSlipSq2, sSlipNb2);
+                                BPM_PROGRRESS_BEFORE_AFTER frmHistory = new BPM_PROGRRESS_BEFORE_AFTER(tableName, sSlipNb1, nSlipSq1, nSlipSq2, sSlipNb2);
                                 // Cancelling the dialog ends the click without opening any page.
-                                if (DialogResult.OK != _frmNoneID.ShowDialog())
+                                if (DialogResult.OK != frmHistory.ShowDialog())
                                 {
-                                    _frmNoneID.Dispose();
+                                    frmHistory.Dispose();
                                     break;
                                 }
-                                DataRow selectedRow = _frmNoneID.SelectedDataRow;
-                                _frmNoneID.Dispose();
+                                DataRow selectedRow = frmHistory.SelectedDataRow;
+                                frmHistory.Dispose();
                                 // The row chosen in the history dialog supplies its own table name
                                 // and keys in the columns TABLE_NM, NB1, SQ1, SQ2 and NB2. The
                                 // page opened can therefore belong to a different table than the
@@ -1112,8 +1112,8 @@ namespace Zalvinor.China.iCUBE.Commons
                 int iGrant = 0;
                 int.TryParse(IGlobal.CurrentPage.Grant.ToString(), out iGrant);
                 DataRow pageCallParamData = (DataRow)pageCallParam;
-                string sReturnA;
-                string sReturnB;
+                string sCode;
+                string sName;
                 // Controls are filled in the order given. A failure on one control is collected
                 // and the loop carries on, so one bad field does not stop the others from being
                 // set.
@@ -1122,25 +1122,25 @@ namespace Zalvinor.China.iCUBE.Commons
                     if (control is L_Text_Button_Text && control.Enabled)
                     {
                         L_Text_Button_Text lControl = (L_Text_Button_Text)control;
-                        if (!LinkMenuInFlexGrid.GetDataByHelpID(pageCallParamData, lControl.HelpID, out sReturnA, out sReturnB))
+                        if (!LinkMenuInFlexGrid.GetDataByHelpID(pageCallParamData, lControl.HelpID, out sCode, out sName))
                         {
                             // Each failure adds a line holding the message GetDataByHelpID left in
-                            // sReturnA. For an unmapped help type that line is blank.
-                            sMessage += "\r\n" + sReturnA;
+                            // sCode. For an unmapped help type that line is blank.
+                            sMessage += "\r\n" + sCode;
                             bReturn = false;
                         }
                         else
                         {
-                            lControl.AControlText = sReturnA;
-                            lControl.CControlText = sReturnB;
+                            lControl.AControlText = sCode;
+                            lControl.CControlText = sName;
                         }
                     }
                     else if (control is L_Text_Button && control.Enabled)
                     {
                         L_Text_Button lControl = (L_Text_Button)control;
-                        if (!LinkMenuInFlexGrid.GetDataByHelpID(pageCallParamData, lControl.HelpID, out sReturnA, out sReturnB))
+                        if (!LinkMenuInFlexGrid.GetDataByHelpID(pageCallParamData, lControl.HelpID, out sCode, out sName))
                         {
-                            sMessage += "\r\n" + sReturnA;
+                            sMessage += "\r\n" + sCode;
                             bReturn = false;
                         }
                         else
@@ -1149,24 +1149,24 @@ namespace Zalvinor.China.iCUBE.Commons
                             // or both joined by a space, such as "1000 Seoul".
                             if (lControl.DisplayOption == DisplayOptionType.ciCode_Name)
                             {
-                                lControl.AControlText = string.Format("{0} {1}", sReturnA, sReturnB);
+                                lControl.AControlText = string.Format("{0} {1}", sCode, sName);
                             }
                             else if (lControl.DisplayOption == DisplayOptionType.ciCode)
                             {
-                                lControl.AControlText = sReturnA;
+                                lControl.AControlText = sCode;
                             }
                             else if (lControl.DisplayOption == DisplayOptionType.ciName)
                             {
-                                lControl.AControlText = sReturnB;
+                                lControl.AControlText = sName;
                             }
                         }
                     }
                     else if (control is L_Combo_Button && control.Enabled)
                     {
                         L_Combo_Button lControl = (L_Combo_Button)control;
-                        if (!LinkMenuInFlexGrid.GetDataByHelpID(pageCallParamData, lControl.HelpID, out sReturnA, out sReturnB))
+                        if (!LinkMenuInFlexGrid.GetDataByHelpID(pageCallParamData, lControl.HelpID, out sCode, out sName))
                         {
-                            sMessage += "\r\n" + sReturnA;
+                            sMessage += "\r\n" + sCode;
                             bReturn = false;
                         }
                         else
@@ -1174,7 +1174,7 @@ namespace Zalvinor.China.iCUBE.Commons
                             // The combo is cleared and filled with the single returned code and
                             // name, so the passed value becomes its only choice.
                             lControl.Clear();
-                            lControl.SetDataSourceBind(sReturnA, sReturnB, 0);
+                            lControl.SetDataSourceBind(sCode, sName, 0);
                         }
                     }
                     #region [일자 입력창]

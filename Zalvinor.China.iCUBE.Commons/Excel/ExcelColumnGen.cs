@@ -27,16 +27,16 @@ namespace Zalvinor.China.iCUBE.Commons.Excel
         public static string GetAlphabatName(int number)
         {
             string strKey;
-            int num1 = number / 26;
-            int num2 = number % 26;
+            int quotient = number / 26;
+            int remainder = number % 26;
 
-            if (num1 != 0)
+            if (quotient != 0)
             {
-                --num1;
-                strKey = GetAlphabatName(num1) + GetAlpha(num2);
+                --quotient;
+                strKey = GetAlphabatName(quotient) + GetAlpha(remainder);
             }
             else
-                strKey = GetAlpha(num2);
+                strKey = GetAlpha(remainder);
 
             return strKey;
         }

@@ -119,10 +119,10 @@ namespace Zalvinor.China.iCUBE.Commons.Excel
                                 }
                                 else
                                 {
-                                    double dGubun;
-                                    if (double.TryParse(strTmp, out dGubun))
+                                    double dValue;
+                                    if (double.TryParse(strTmp, out dValue))
                                     {
-                                        newRow[colName] = (decimal)(double)dGubun;
+                                        newRow[colName] = (decimal)(double)dValue;
                                     }
                                 }
                             }
