@@ -8,7 +8,7 @@ namespace Selneza.Asp.Pages.Etc
     using Selneza.Asp.Pages.Common.BPM;
     using Selneza.Asp.Windows.BpControls;
     using Selneza.Asp.Windows.OneControls.FlexGrids;
-    using IMCA = Selneza.Asp.Windows.Base.IGlobal;
+    using IGlobal = Selneza.Asp.Windows.Base.IGlobal;
 
     public partial class CN2405A : Selneza.Asp.Windows.Forms.PageBase
     {
@@ -97,7 +97,7 @@ namespace Selneza.Asp.Pages.Etc
                             // the edit, so the typed code is not kept.
                             if (hlp.CodeSearch() != DialogResult.OK)
                             {
-                                IMCA.IMFrame.ShowMsg(LangUtil.GetLangString(IMCA.GlobalConfig.CApplication.Language, "SYC1220", 1011, "코드가 존재하지 않습니다."));
+                                IGlobal.IMFrame.ShowMsg(LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "SYC1220", 1011, "코드가 존재하지 않습니다."));
                                 e.Cancel = true;
                             }
                             else
@@ -109,14 +109,14 @@ namespace Selneza.Asp.Pages.Etc
                                     int inIdx = 0;
                                     object[] objParam = new object[2];
 
-                                    objParam[inIdx++] = IMCA.InfoCompany.CompanyCode;
+                                    objParam[inIdx++] = IGlobal.InfoCompany.CompanyCode;
                                     //부가세구분.2013.11.12
                                     objParam[inIdx++] = dr["ITEM_CD"].ToString();
                                     // The VAT flag is looked up per item by company and item code.
                                     // If the procedure returns no rows, Rows[0] throws, and the
                                     // catch at the end shows the error and cancels the edit.
-                                    DataTable dtVat = (DataTable)IMCA.IMFrame.Invoke("USP_CN2405A_SUB_VAT_SELECT", objParam);
-                                    IMCA.IMFrame.ShowMsg(dtVat.Rows[0]["VAT_FG"].ToString());
+                                    DataTable dtVat = (DataTable)IGlobal.IMFrame.Invoke("USP_CN2405A_SUB_VAT_SELECT", objParam);
+                                    IGlobal.IMFrame.ShowMsg(dtVat.Rows[0]["VAT_FG"].ToString());
                           
                                     // The open editor is finished before the cells are written, so
                                     // the values set below are not replaced when the editor
@@ -177,10 +177,10 @@ namespace Selneza.Asp.Pages.Etc
                                         int inIdx = 0;
                                         object[] objParam = new object[2];
 
-                                        objParam[inIdx++] = IMCA.InfoCompany.CompanyCode;
+                                        objParam[inIdx++] = IGlobal.InfoCompany.CompanyCode;
                                         //부가세구분.2013.11.12
                                         objParam[inIdx++] = dr["ITEM_CD"].ToString();
-                                        DataTable dtVat = (DataTable)IMCA.IMFrame.Invoke("USP_CN2405A_SUB_VAT_SELECT", objParam);
+                                        DataTable dtVat = (DataTable)IGlobal.IMFrame.Invoke("USP_CN2405A_SUB_VAT_SELECT", objParam);
                               
                                         flex.FlexGridV2.FinishEditing();
 
@@ -212,7 +212,7 @@ namespace Selneza.Asp.Pages.Etc
                         if (result == CODEHELP_RESULT.CANCEL)
                         {
                             if (e.Source == CodeHelpEnum.CODEENTER)
-                                IMCA.IMFrame.ShowMsg(LangUtil.GetLangString(IMCA.GlobalConfig.CApplication.Language, "SYC1220", 1011, "코드가 존재하지 않습니다."));
+                                IGlobal.IMFrame.ShowMsg(LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "SYC1220", 1011, "코드가 존재하지 않습니다."));
 
                             e.Cancel = true;
                         }
@@ -227,7 +227,7 @@ namespace Selneza.Asp.Pages.Etc
             }
             catch (Exception ex)
             {
-                IMCA.IMFrame.ShowError(ex);
+                IGlobal.IMFrame.ShowError(ex);
                 e.Cancel = true;
             }
         }
@@ -243,13 +243,13 @@ namespace Selneza.Asp.Pages.Etc
             try
             {
                 DataRow dr = _flexL.AddDataRow();
-                dr["CO_CD"] = IMCA.InfoCompany.CompanyCode;
+                dr["CO_CD"] = IGlobal.InfoCompany.CompanyCode;
 
                 _flexL.AddFinished(strColumn, bFocus);
             }
             catch (Exception ex)
             {
-                IMCA.IMFrame.ShowError(ex);
+                IGlobal.IMFrame.ShowError(ex);
             }
         }
         #endregion
@@ -271,7 +271,7 @@ namespace Selneza.Asp.Pages.Etc
             }
             catch (Exception ex)
             {
-                IMCA.IMFrame.ShowError(ex);
+                IGlobal.IMFrame.ShowError(ex);
                 e.Cancel = true;
             }
         }
@@ -290,7 +290,7 @@ namespace Selneza.Asp.Pages.Etc
             }
             catch (Exception ex)
             {
-                IMCA.IMFrame.ShowError(ex);
+                IGlobal.IMFrame.ShowError(ex);
                 e.Cancel = true;
             }
         }
@@ -350,8 +350,8 @@ namespace Selneza.Asp.Pages.Etc
                                 // SetDataMap takes only a column name, so the new option list
                                 // applies to the whole METHOD_FG column, not only this row.
                                 _flexL.SetDataMap("METHOD_FG", new String[] { "0", "1" },
-                                                                        new String[] { LangUtil.GetLangString(IMCA.GlobalConfig.CApplication.Language, "COZ0020", 1012, "품목별 배부"),
-                                                                                        LangUtil.GetLangString(IMCA.GlobalConfig.CApplication.Language, "COZ0020", 1013, "관리내역별 품목별") });
+                                                                        new String[] { LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "COZ0020", 1012, "품목별 배부"),
+                                                                                        LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "COZ0020", 1013, "관리내역별 품목별") });
 
                                 break;
                             case "1":            //공정별 배부일때
@@ -364,26 +364,26 @@ namespace Selneza.Asp.Pages.Etc
                                 if (m_strSDBCFG_CUST_CD.Equals("30345"))
                                 {
                                     _flexL.SetDataMap("METHOD_FG", new String[] { "2", "3", "4", "7" },
-                                                                            new String[] { LangUtil.GetLangString(IMCA.GlobalConfig.CApplication.Language, "COZ0020", 1014, "생산량 기준"),
-                                                                                            LangUtil.GetLangString(IMCA.GlobalConfig.CApplication.Language, "COZ0020", 1015, "재료비 기준"),
-                                                                                                LangUtil.GetLangString(IMCA.GlobalConfig.CApplication.Language, "COZ0020", 1030, "표준ST*생산량 기준"),
-                                                                                                LangUtil.GetLangString(IMCA.GlobalConfig.CApplication.Language, "COZ0020", 1035, "중량*생산량 기준") });
+                                                                            new String[] { LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "COZ0020", 1014, "생산량 기준"),
+                                                                                            LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "COZ0020", 1015, "재료비 기준"),
+                                                                                                LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "COZ0020", 1030, "표준ST*생산량 기준"),
+                                                                                                LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "COZ0020", 1035, "중량*생산량 기준") });
                                 }
                                 else if (!m_strSDBCFG_CUST_CD.Equals("0100"))
                                 {
                                     _flexL.SetDataMap("METHOD_FG", new String[] { "2", "3", "4" },
-                                                        new String[] { LangUtil.GetLangString(IMCA.GlobalConfig.CApplication.Language, "COZ0020", 1014, "생산량 기준"),
-                                                                            LangUtil.GetLangString(IMCA.GlobalConfig.CApplication.Language, "COZ0020", 1015, "재료비 기준"),
-                                                                            LangUtil.GetLangString(IMCA.GlobalConfig.CApplication.Language, "COZ0020", 1030, "표준ST*생산량 기준") });
+                                                        new String[] { LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "COZ0020", 1014, "생산량 기준"),
+                                                                            LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "COZ0020", 1015, "재료비 기준"),
+                                                                            LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "COZ0020", 1030, "표준ST*생산량 기준") });
                                 }
                                 else
                                 {
                                     _flexL.SetDataMap("METHOD_FG", new String[] { "2", "3", "4", "5", "6" },
-                                                             new String[] { LangUtil.GetLangString(IMCA.GlobalConfig.CApplication.Language, "COZ0020", 1014, "생산량 기준"),
-                                                                            LangUtil.GetLangString(IMCA.GlobalConfig.CApplication.Language, "COZ0020", 1015, "재료비 기준"),
-                                                                            LangUtil.GetLangString(IMCA.GlobalConfig.CApplication.Language, "COZ0020", 1030, "표준ST*생산량 기준"),
-                                                                            LangUtil.GetLangString(IMCA.GlobalConfig.CApplication.Language, "COZ0020", 1031, "공정별 생산량/공정별 기준"),
-                                                                            LangUtil.GetLangString(IMCA.GlobalConfig.CApplication.Language, "COZ0020", 1032, "공정별 생산량/관리내역공정별 기준") });
+                                                             new String[] { LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "COZ0020", 1014, "생산량 기준"),
+                                                                            LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "COZ0020", 1015, "재료비 기준"),
+                                                                            LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "COZ0020", 1030, "표준ST*생산량 기준"),
+                                                                            LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "COZ0020", 1031, "공정별 생산량/공정별 기준"),
+                                                                            LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "COZ0020", 1032, "공정별 생산량/관리내역공정별 기준") });
                                 }
                                 // Changing DIRECT_FG to "1" clears the resource group and
                                 // resource, names included.
@@ -408,7 +408,7 @@ namespace Selneza.Asp.Pages.Etc
             }
             catch (Exception ex)
             {
-                IMCA.IMFrame.ShowError(ex);
+                IGlobal.IMFrame.ShowError(ex);
                 e.Cancel = true;
             }
         }
@@ -421,14 +421,14 @@ namespace Selneza.Asp.Pages.Etc
                 // save and before any procedure call. A refused action therefore writes nothing,
                 // whether it is an insert, an update or a delete.
                 if (((Control)oCond_TR_CD.AControl).Text.ToString() == "") {
-                    IMCA.IMFrame.ShowMsg("请选择购货方!");
+                    IGlobal.IMFrame.ShowMsg("请选择购货方!");
                     return;
                 }	
 	
                 // A true result blocks every action, delete included.
                 if (inv_in_del_check())
                 {
-                    IMCA.IMFrame.ShowMsg("已确定的发票,不能修改/添加!(_flexL_DBHandler)");
+                    IGlobal.IMFrame.ShowMsg("已确定的发票,不能修改/添加!(_flexL_DBHandler)");
                     return;
                 }
                 if (e.DBAction == DBAction.Insert || e.DBAction == DBAction.Update)
@@ -466,7 +466,7 @@ namespace Selneza.Asp.Pages.Etc
                  if (e.DBAction == DBAction.Insert)
                 {
 
-                    object[] objRet = (object[])IMCA.IMFrame.Invoke("USP_CN2405A_INVOICE_L_INSERT", objParam);
+                    object[] objRet = (object[])IGlobal.IMFrame.Invoke("USP_CN2405A_INVOICE_L_INSERT", objParam);
                     // The first returned value becomes the inserted row's INV_SQ, and later updates
                     // and deletes use it to find the line.
                     row["INV_SQ"] = objRet[0];
@@ -479,7 +479,7 @@ namespace Selneza.Asp.Pages.Etc
 
                 else
                 {
-                    IMCA.IMFrame.Invoke("USP_CN2405A_INVOICE_L_UPDATE", objParam);
+                    IGlobal.IMFrame.Invoke("USP_CN2405A_INVOICE_L_UPDATE", objParam);
                 }
             }
             else if (e.DBAction == DBAction.Delete)
@@ -495,13 +495,13 @@ namespace Selneza.Asp.Pages.Etc
                     // that was never inserted sends INV_SQ 0.
                     objParam[inIdx++] = EmptyToZero(q["INV_SQ"]);
 
-                    IMCA.IMFrame.Invoke("USP_CN2405A_INVOICE_L_DELETE", objParam);
+                    IGlobal.IMFrame.Invoke("USP_CN2405A_INVOICE_L_DELETE", objParam);
                 }
             }
             catch (Exception ex)
             {
                 // Any failure in the calls above is reported to the grid through e.Success.
-                IMCA.IMFrame.ShowError(ex);
+                IGlobal.IMFrame.ShowError(ex);
                 e.Success = false;
             }
         }
@@ -542,7 +542,7 @@ namespace Selneza.Asp.Pages.Etc
             }
             catch (Exception ex)
             {
-                IMCA.IMFrame.ShowError(ex);
+                IGlobal.IMFrame.ShowError(ex);
                 return -1;
             }
         }
