@@ -25,11 +25,11 @@ namespace Zalvinor.China.iCUBE.Commons
                 string strSql;
                 DataTable dt;
 
-                strSql = @"SELECT 1 AS CNT FROM SEMPAUTH_CN WHERE EXE_NM = '" + C.SqlQuote(EXE_NM) + @"' AND EXE_SQ = " + C.GetString(EXE_SQ) + @" AND CO_CD = '" + C.SqlQuote(CO_CD) + @"' AND USE_YN = 'Y'";
+                strSql = @"SELECT 1 AS CNT FROM SEMPAUTH_CN WHERE EXE_NM = '" + SqlLiteral.Escape(EXE_NM) + @"' AND EXE_SQ = " + C.GetString(EXE_SQ) + @" AND CO_CD = '" + SqlLiteral.Escape(CO_CD) + @"' AND USE_YN = 'Y'";
                 dt = (DataTable)IGlobal.IMFrame.Invoke(strSql, null);
                 if (dt.Rows.Count == 0) return true;
 
-                strSql = @"SELECT 1 AS CNT FROM SEMPAUTH_D_CN A INNER JOIN SEMPAUTH_CN B ON A.EXE_NM = B.EXE_NM AND A.EXE_SQ = B.EXE_SQ AND A.CO_CD = B.CO_CD WHERE A.EXE_NM = '" + C.SqlQuote(EXE_NM) + @"' AND A.EXE_SQ = " + C.GetString(EXE_SQ) + @" AND A.CO_CD = '" + C.SqlQuote(CO_CD) + @"' AND A.EMP_CD = '" + C.SqlQuote(EMP_CD) + @"' AND A.USE_YN = 'Y' AND B.USE_YN = 'Y'";
+                strSql = @"SELECT 1 AS CNT FROM SEMPAUTH_D_CN A INNER JOIN SEMPAUTH_CN B ON A.EXE_NM = B.EXE_NM AND A.EXE_SQ = B.EXE_SQ AND A.CO_CD = B.CO_CD WHERE A.EXE_NM = '" + SqlLiteral.Escape(EXE_NM) + @"' AND A.EXE_SQ = " + C.GetString(EXE_SQ) + @" AND A.CO_CD = '" + SqlLiteral.Escape(CO_CD) + @"' AND A.EMP_CD = '" + SqlLiteral.Escape(EMP_CD) + @"' AND A.USE_YN = 'Y' AND B.USE_YN = 'Y'";
                 dt = (DataTable)IGlobal.IMFrame.Invoke(strSql, null);
                 if (dt.Rows.Count == 1) return true;
 

@@ -53,17 +53,6 @@ namespace Zalvinor.China.iCUBE.Commons
         }
 
         /// <summary>
-        /// SQL 문자열 리터럴에 넣을 값의 작은따옴표를 이스케이프합니다.
-        /// </summary>
-        internal static string SqlQuote(string value)
-        {
-            if (value == null)
-                return string.Empty;
-
-            return value.Replace("'", "''");
-        }
-
-        /// <summary>
         /// 파이프로 구분된 문자열을 파이프(|) 기준으로 자릅니다. 
         /// </summary>
         /// <param name="sPipe">파이프(|)로 구분된 문자열 '1003|1004|1005|'</param>

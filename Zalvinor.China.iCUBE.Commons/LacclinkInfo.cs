@@ -101,7 +101,7 @@ namespace Zalvinor.China.iCUBE.Commons
 
                 for (int ii = 0; ii < logicFG.Length; ii++)
                 {
-                    logicFGs += "'" + C.SqlQuote(logicFG[ii]) + "'";
+                    logicFGs += "'" + SqlLiteral.Escape(logicFG[ii]) + "'";
 
                     if (ii != logicFG.Length - 1)
                         logicFGs += ",";
@@ -119,7 +119,7 @@ namespace Zalvinor.China.iCUBE.Commons
                   + " AND A.LOGIC_CD = B.LOGIC_CD "
                   + " AND A.LOGIC_SQ = B.LOGIC_SQ "
                   + " WHERE A.CO_CD = '" + IGlobal.InfoCompany.CompanyCode + "' "
-                  + " AND A.MODULE_FG = '" + C.SqlQuote(moduleFG) + "' "
+                  + " AND A.MODULE_FG = '" + SqlLiteral.Escape(moduleFG) + "' "
                   + " AND B.LOGIC_FG IN (" + logicFGs + ") "
                   + " GROUP BY B.LOGIC_FG, A.LOGIC_CD "
                   + " ORDER BY A.LOGIC_CD ";
