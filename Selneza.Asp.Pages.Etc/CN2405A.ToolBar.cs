@@ -178,7 +178,7 @@ namespace Selneza.Asp.Pages.Etc
 			this.cbx_pur.Enabled = true;
 			this.cbx_sal.Enabled = true;
 
-			this.l_INV_DT.AControl.Text=(string)IGlobal.IMFrame.Dt_TodayShortString;
+			this.l_INV_DT.AControl.Text=IGlobal.IMFrame.Dt_TodayShortString;
 		}
 
 		protected override void OnToolBarPrint()

@@ -420,7 +420,7 @@ namespace Selneza.Asp.Pages.Etc
                 // The buyer check and the confirmed-invoice check both return before the header
                 // save and before any procedure call. A refused action therefore writes nothing,
                 // whether it is an insert, an update or a delete.
-                if (((Control)oCond_TR_CD.AControl).Text.ToString() == "") {
+                if (oCond_TR_CD.AControl.Text.ToString() == "") {
                     IGlobal.IMFrame.ShowMsg("请选择购货方!");
                     return;
                 }	
@@ -436,7 +436,7 @@ namespace Selneza.Asp.Pages.Etc
                     // The header is saved before objParam is built because the line parameters
                     // read l_INV_NO below. Whatever invoice number the header save leaves in that
                     // box is the one sent with this line.
-                    if (((Control)this.l_INV_NO.AControl).Text.ToString() == "")
+                    if (this.l_INV_NO.AControl.Text.ToString() == "")
                     {
                         save_header_INSERT();
                     }
@@ -448,8 +448,8 @@ namespace Selneza.Asp.Pages.Etc
                     object[] objParam = new object[13];
 
                     objParam[inIdx++] = Selneza.Asp.Windows.Base.IGlobal.InfoCompany.CompanyCode;
-                    objParam[inIdx++] = ((Control)this.oCond_DIV_CD.AControl).Text.ToString();
-                    objParam[inIdx++] = ((Control)this.l_INV_NO.AControl).Text.ToString();
+                    objParam[inIdx++] = this.oCond_DIV_CD.AControl.Text.ToString();
+                    objParam[inIdx++] = this.l_INV_NO.AControl.Text.ToString();
                     // A row that has not been inserted yet has an empty INV_SQ, which is sent as
                     // 0. The insert procedure returns the real sequence number.
                     objParam[inIdx++] = EmptyToZero(row["INV_SQ"]);
@@ -489,8 +489,8 @@ namespace Selneza.Asp.Pages.Etc
                     DataRow q = (DataRow)e.Value;
 
                     objParam[inIdx++] = Selneza.Asp.Windows.Base.IGlobal.InfoCompany.CompanyCode;
-                    objParam[inIdx++] = ((Control)this.oCond_DIV_CD.AControl).Text.ToString();
-                    objParam[inIdx++] = ((Control)this.l_INV_NO.AControl).Text.ToString();
+                    objParam[inIdx++] = this.oCond_DIV_CD.AControl.Text.ToString();
+                    objParam[inIdx++] = this.l_INV_NO.AControl.Text.ToString();
                     // A line is identified by company, division, invoice number and INV_SQ. A row
                     // that was never inserted sends INV_SQ 0.
                     objParam[inIdx++] = EmptyToZero(q["INV_SQ"]);

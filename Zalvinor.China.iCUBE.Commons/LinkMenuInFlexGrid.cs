@@ -677,7 +677,7 @@ namespace Zalvinor.China.iCUBE.Commons
         {
             // A missing degree is sent as 0. The longer overload then sends a null second slip
             // number as "".
-            MenuCallExecute(sTableName, sSlipNb, nSlipSq1, (object)0);
+            MenuCallExecute(sTableName, sSlipNb, nSlipSq1, 0);
         }
         /// <summary>
         /// 테이블 명과 전표번호, 순번, 차수로 메뉴를 호출
@@ -920,7 +920,7 @@ namespace Zalvinor.China.iCUBE.Commons
                 }
                 if (toControl != null && toControl is Selneza.Asp.Windows.Forms.PageBase)
                 {
-                    if (((Selneza.Asp.Windows.Forms.PageBase)toControl).Name.ToUpper().Trim().Contains(IGlobal.TempPage.ExeCode.ToUpper()))
+                    if (toControl.Name.ToUpper().Trim().Contains(IGlobal.TempPage.ExeCode.ToUpper()))
                     {
                         sPageName = IGlobal.TempPage.PageName;
                     }
@@ -1199,7 +1199,7 @@ namespace Zalvinor.China.iCUBE.Commons
                     #endregion [일자 입력창]
                     else if (control is Selneza.BCL.Windows.Controls.CheckBoxExt && control.Enabled)
                     {
-                        object objValue = ((Selneza.BCL.Windows.Controls.CheckBoxExt)control).Tag;
+                        object objValue = control.Tag;
                         string matchName = (objValue != null && objValue is string && objValue != null) ? objValue.ToString() : "";
                         // The checkbox Tag holds the row column name. The box is checked only when
                         // that column holds "1".
@@ -1210,14 +1210,14 @@ namespace Zalvinor.China.iCUBE.Commons
                     }
                     else if (control is L_Combo && control.Enabled)
                     {
-                        object objValue = ((L_Combo)control).Tag;
+                        object objValue = control.Tag;
                         string matchName = (objValue != null && objValue is string && objValue != null) ? objValue.ToString() : "";
                         // The combo is set only when the row value, trimmed, is one of its
                         // ValueItems. Any other value leaves the current selection.
                         if (matchName.Trim().Length > 0 && pageCallParamData.Table.Columns.Contains(matchName) &&
                             Array.IndexOf(((L_Combo)control).ValueItems, pageCallParamData[matchName].ToString().Trim()) >= 0)
                         {
-                            ((L_Combo)((L_Combo)control)).SelectedValue = pageCallParamData[matchName].ToString().Trim(); // Teg의 알파벳 컬럼이 Data if If 참
+                            ((L_Combo)control).SelectedValue = pageCallParamData[matchName].ToString().Trim(); // Teg의 알파벳 컬럼이 Data if If 참
                         }
                     }
                 }

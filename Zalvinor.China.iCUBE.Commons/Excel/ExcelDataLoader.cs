@@ -122,7 +122,7 @@ namespace Zalvinor.China.iCUBE.Commons.Excel
                                     double dValue;
                                     if (double.TryParse(strTmp, out dValue))
                                     {
-                                        newRow[colName] = (decimal)(double)dValue;
+                                        newRow[colName] = (decimal)dValue;
                                     }
                                 }
                             }
