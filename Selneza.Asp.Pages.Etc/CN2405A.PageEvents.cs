@@ -81,7 +81,6 @@ namespace Selneza.Asp.Pages.Etc {
                 oneGrid1.SetFocusEnabledFirstControl();
 
                 l_DIV_NM.Enabled = false;
-                l_DIV_NM.Enabled = false;
                 l_TAX_NO.Enabled = false;
                 l_TAX_ADD.Enabled = false;
                 l_TAX_TEL.Enabled = false;

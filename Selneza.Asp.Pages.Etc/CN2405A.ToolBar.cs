@@ -33,10 +33,6 @@ namespace Selneza.Asp.Pages.Etc
 			{
 				if(sender != null)
 				{
-					FlexGrid flexL = (FlexGrid) sender;
-
-
-
 				}
 			}
 			catch(Exception ex)
@@ -632,7 +628,7 @@ namespace Selneza.Asp.Pages.Etc
 							if(EmptyToZero(_flexL[i + 1, "INV_SQ"])!=0 && _flexL.GetCheckState(i + 1) == CHECK_STATE.Modified)
 							{
 
-								object[] obj = (object[])IGlobal.IMFrame.Invoke("USP_CN2405A_INVOICE_L_UPDATE", param);
+								IGlobal.IMFrame.Invoke("USP_CN2405A_INVOICE_L_UPDATE", param);
 								this._flexL.SetCheckState(i + 1, CHECK_STATE.Saved); 
 							}
 

@@ -32,7 +32,6 @@ namespace Selneza.Asp.Pages.Etc
         #region EventSetting
         private void _flex_AddRowCommon(object sender, EventArgs e)
         {
-            FlexGrid flexGrid = (FlexGrid)sender;
         }
 
         private void _flex_AfterEditCommon(object sender, C1.Win.C1FlexGrid.RowColEventArgs e)

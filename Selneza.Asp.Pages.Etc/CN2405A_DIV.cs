@@ -891,7 +891,7 @@ namespace Selneza.Asp.Pages.Etc
             // This pushes the edited fields straight to the owning CN2405A screen, so that screen
             // sees the new values without reloading. The payee is passed as both its code and its
             // displayed name.
-            bool bresult = _CN2405A.set_sdiv(l_DIV_NM.AControl.Text.ToString(), l_TAX_NO.AControl.Text.ToString(), l_TAX_ADD.AControl.Text.ToString(), l_TAX_TEL.AControl.Text.ToString(), l_TAX_BANK.AControl.Text.ToString(), l_TAX_BANK_NO.AControl.Text.ToString(), oCond_PAYEE_CD.AControl.Text.ToString(), oCond_PAYEE_CD.CControl.Text.ToString());
+            _CN2405A.set_sdiv(l_DIV_NM.AControl.Text.ToString(), l_TAX_NO.AControl.Text.ToString(), l_TAX_ADD.AControl.Text.ToString(), l_TAX_TEL.AControl.Text.ToString(), l_TAX_BANK.AControl.Text.ToString(), l_TAX_BANK_NO.AControl.Text.ToString(), oCond_PAYEE_CD.AControl.Text.ToString(), oCond_PAYEE_CD.CControl.Text.ToString());
    
             // The message is shown after both the database update and the hand-back. The dialog
             // stays open, so staff close it with the cancel button.

@@ -866,7 +866,7 @@ namespace Selneza.Asp.Pages.Etc {
                 // Mode 0 passes three tables: the ticked headers, the lines expanded from them
                 // with tax details, and the loose ticked lines. The returned flag is not used, so
                 // the dialog closes whatever the caller answers.
-                bool bcheck = _CN2405A.set_clsselect(0, _dt_H, dt_flex, _dt_L);
+                _CN2405A.set_clsselect(0, _dt_H, dt_flex, _dt_L);
             }
             if (this.tabControl.SelectedIndex == 1) {
                 DataTable _dt = _flexD.GetCheckedRows("S");
@@ -876,7 +876,7 @@ namespace Selneza.Asp.Pages.Etc {
                 }
                 // The flat list already carries the P_TAX columns on every row, so in mode 1 the
                 // same table is passed in all three places.
-                bool bcheck = _CN2405A.set_clsselect(1, _dt, _dt, _dt);
+                _CN2405A.set_clsselect(1, _dt, _dt, _dt);
             }
             this.Close();
         }

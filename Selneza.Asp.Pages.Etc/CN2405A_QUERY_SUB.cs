@@ -104,12 +104,10 @@ namespace Selneza.Asp.Pages.Etc
 					"P_TAX_BANK_NO",
 				};
 
-            string[] headsHS = headHs;
-
             // Columns are numbered from 1, so the column count passed is the header count plus
             // one; every SetColStyle call below must keep the same order as the header array.
-            _flexH.SetStart(1, 1, headsHS.Length + 1, 1);
-            _flexH.SetColHeadName(headsHS);
+            _flexH.SetStart(1, 1, headHs.Length + 1, 1);
+            _flexH.SetColHeadName(headHs);
 
             // The key names given here are the ones later read by key in BTN_OK_Click and the row
             // change handler; renaming one breaks those lookups. Width 0 keeps a column in the
@@ -166,12 +164,10 @@ namespace Selneza.Asp.Pages.Etc
 					"税额",
 				};
 
-            string[] headsLS = headLs;
-
             // Same column layout rule as the header grid: one SetColStyle per header name, in the
             // same order, starting at column 1.
-            _flexL.SetStart(1, 1, headsLS.Length + 1, 1);
-            _flexL.SetColHeadName(headsLS);
+            _flexL.SetStart(1, 1, headLs.Length + 1, 1);
+            _flexL.SetColHeadName(headLs);
             
             int i = 1;
             _flexL.SetColStyle(i++, "CO_CD", 0, false);
@@ -623,7 +619,7 @@ namespace Selneza.Asp.Pages.Etc
             // The key order of this call is fixed by set_subselect's parameter list; the header
             // grid column order differs (REMARK_DC sits before BW_INV_NO there but is passed last
             // here), so match by key, not by grid position.
-            bool flag = this._CN2405A.set_subselect(dt.Rows[0]["INV_NO"].ToString(),
+            this._CN2405A.set_subselect(dt.Rows[0]["INV_NO"].ToString(),
                 dt.Rows[0]["SAL_FG"].ToString(),
                 dt.Rows[0]["PUR_FG"].ToString(),
                 dt.Rows[0]["TR_CD"].ToString(),
@@ -643,8 +639,8 @@ namespace Selneza.Asp.Pages.Etc
                 dt.Rows[0]["REMARK_DC"].ToString()
             );
 
-            // The dialog closes after set_subselect returns; its bool result is stored but never
-            // checked, so the dialog closes whatever it returns.
+            // The dialog closes after set_subselect returns; its bool result is not checked, so
+            // the dialog closes whatever it returns.
             this.Close();
         }
 

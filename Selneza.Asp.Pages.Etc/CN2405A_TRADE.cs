@@ -96,8 +96,7 @@ namespace Selneza.Asp.Pages.Etc
  
             // The e-mail value is saved to the database above but is not among the values passed
             // to the calling screen.
-            bool result;
-            result= _CN2405A.set_strade(_tr_cd, this.l_TR_NM.AControl.Text.ToString(),
+            _CN2405A.set_strade(_tr_cd, this.l_TR_NM.AControl.Text.ToString(),
                 this.l_P_TAX_NO.AControl.Text.ToString(),
                 this.l_P_TAX_ADD.AControl.Text.ToString(),
                 this.l_P_TAX_TEL.AControl.Text.ToString(),

@@ -269,7 +269,7 @@ namespace Zalvinor.China.iCUBE.Commons
                         // null menu text. The instance stays alive only through the event handler
                         // it attaches to that grid. Elements of the list that are not FlexGrid are
                         // skipped without notice.
-                        LinkMenuInFlexGrid o = new LinkMenuInFlexGrid(flex, sTableName, null, sColumNames);
+                        new LinkMenuInFlexGrid(flex, sTableName, null, sColumNames);
                     }
                 }
             }
@@ -312,7 +312,6 @@ namespace Zalvinor.China.iCUBE.Commons
                     // The double-click entry still needs a menu text, because AddAddedData and
                     // PageCallParam use it. It is never shown, since no menu item is built for it.
                     sMenuText = "DoubleClick";
-                    EventHandlerList listEvents = new EventHandlerList();
                     flex.CellDoubleClick += new CellDoubleClickEventHandler(this.flexGrid_CellDoubleClick);
                 }
                 this.AddAddedData(sTableName, sMenuText, sColumNames);
@@ -1200,7 +1199,7 @@ namespace Zalvinor.China.iCUBE.Commons
                     else if (control is Selneza.BCL.Windows.Controls.CheckBoxExt && control.Enabled)
                     {
                         object objValue = control.Tag;
-                        string matchName = (objValue != null && objValue is string && objValue != null) ? objValue.ToString() : "";
+                        string matchName = (objValue != null && objValue is string) ? objValue.ToString() : "";
                         // The checkbox Tag holds the row column name. The box is checked only when
                         // that column holds "1".
                         if (matchName.Trim().Length > 0 && pageCallParamData.Table.Columns.Contains(matchName))
@@ -1211,7 +1210,7 @@ namespace Zalvinor.China.iCUBE.Commons
                     else if (control is L_Combo && control.Enabled)
                     {
                         object objValue = control.Tag;
-                        string matchName = (objValue != null && objValue is string && objValue != null) ? objValue.ToString() : "";
+                        string matchName = (objValue != null && objValue is string) ? objValue.ToString() : "";
                         // The combo is set only when the row value, trimmed, is one of its
                         // ValueItems. Any other value leaves the current selection.
                         if (matchName.Trim().Length > 0 && pageCallParamData.Table.Columns.Contains(matchName) &&

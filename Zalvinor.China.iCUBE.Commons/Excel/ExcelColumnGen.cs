@@ -15,8 +15,7 @@ namespace Zalvinor.China.iCUBE.Commons.Excel
         /// <returns></returns>
         private static string GetAlpha(int number)
         {
-            string key = number <= 26 ? ((char)(65 + number)).ToString() : "";
-            return key;
+            return number <= 26 ? ((char)(65 + number)).ToString() : "";
         }
 
         /// <summary>
