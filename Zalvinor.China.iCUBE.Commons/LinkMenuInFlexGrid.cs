@@ -354,7 +354,7 @@ namespace Zalvinor.China.iCUBE.Commons
                         // as sender. item_Click needs the grid to read its current row.
                         item.Tag = sender;
                         // Magenta is the colour treated as transparent in this item's image.
-                        item.ImageTransparentColor = Color.FromArgb(255, 255, 0, 255);
+                        item.ImageTransparentColor = Color.Magenta;
                         //기존 Context Menu와 최대한 분리 해 놓기 위해 Separator(선)을 이용해 분류해 봄
                         if (!(e.GridContext.Items.Count > 0))
                         {

@@ -15,7 +15,7 @@ namespace Zalvinor.China.iCUBE.Commons.Excel
         /// <returns></returns>
         private static string GetAlpha(int number)
         {
-            return number <= 26 ? ((char)(65 + number)).ToString() : "";
+            return number <= 26 ? ((char)('A' + number)).ToString() : "";
         }
 
         /// <summary>
