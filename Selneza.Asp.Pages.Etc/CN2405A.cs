@@ -485,14 +485,14 @@ namespace Selneza.Asp.Pages.Etc
                 {
                     int inIdx = 0;
                     object[] objParam = new object[4];
-                    DataRow q = (DataRow)e.Value;
+                    DataRow row = (DataRow)e.Value;
 
                     objParam[inIdx++] = Selneza.Asp.Windows.Base.IGlobal.InfoCompany.CompanyCode;
                     objParam[inIdx++] = this.oCond_DIV_CD.AControl.Text.ToString();
                     objParam[inIdx++] = this.l_INV_NO.AControl.Text.ToString();
                     // A line is identified by company, division, invoice number and INV_SQ. A row
                     // that was never inserted sends INV_SQ 0.
-                    objParam[inIdx++] = EmptyToZero(q["INV_SQ"]);
+                    objParam[inIdx++] = EmptyToZero(row["INV_SQ"]);
 
                     IGlobal.IMFrame.Invoke("USP_CN2405A_INVOICE_L_DELETE", objParam);
                 }

@@ -56,8 +56,8 @@ namespace Zalvinor.China.iCUBE.Commons.Excel
         /// </summary>
         public static IExcelDRMConverter LoadDRMConverter()
         {
-            string dLLPath = Path.Combine(System.Windows.Forms.Application.StartupPath, "CommonFunction.xml");
-            if (File.Exists(dLLPath))
+            string configPath = Path.Combine(System.Windows.Forms.Application.StartupPath, "CommonFunction.xml");
+            if (File.Exists(configPath))
             {
                 XDocument xDoc;
                 XmlReaderSettings settings = new XmlReaderSettings();
@@ -65,7 +65,7 @@ namespace Zalvinor.China.iCUBE.Commons.Excel
                 // external content.
                 settings.DtdProcessing = DtdProcessing.Prohibit;
                 settings.XmlResolver = null;
-                using (XmlReader reader = XmlReader.Create(dLLPath, settings))
+                using (XmlReader reader = XmlReader.Create(configPath, settings))
                 {
                     xDoc = XDocument.Load(reader);
                 }
