@@ -1,8 +1,8 @@
 -- Stand-in for the ERP database's base tables and common procedures (the real ERP
 -- database server cannot be had).  Holds:
---   1. T-SQL shims so that the SQL text written in 003 runs unchanged on PostgreSQL;
+--   1. T-SQL shims so that the SQL text written in the library runs unchanged on PostgreSQL;
 --   2. the ERP base tables the project reads (divisions, departments, employees, trade
---      partners, items, code lists, VAT rates, sales closings, the tables 003 queries,
+--      partners, items, code lists, VAT rates, sales closings, the tables the library queries,
 --      menus and menu grants), with the plainest column sets the callers need;
 --   3. the common procedure USP_COMMON_BPM_GET_MENU_INFO.
 -- Names are unquoted, so PostgreSQL folds them to lower case.  Demo rows are in seed.sql.
@@ -118,7 +118,7 @@ CREATE TABLE lsalecls_d (
     FOREIGN KEY (co_cd, cls_nb) REFERENCES lsalecls ON DELETE CASCADE
 );
 
--- Tables read by 003's raw SQL (columns exactly as that SQL reads them)
+-- Tables read by the library's raw SQL (columns exactly as that SQL reads them)
 CREATE TABLE sempauth_cn (                -- Auth.cs: who may run a program
     co_cd  varchar(10) NOT NULL,
     exe_nm varchar(30) NOT NULL,

@@ -86,7 +86,7 @@ INSERT INTO smenu_grant (co_cd, emp_cd, menu_cd, grant_fg) VALUES
 INSERT INTO smenu_link (table_nm, menu_cd, nb1_col, dt_col, div_col, emp_col) VALUES
     ('INVOICE_H', 'CN2405A', 'INV_NO', 'INV_DT', 'DIV_CD', 'INSERT_ID');
 
--- Rows for the 003 helpers
+-- Rows for the library's helpers
 INSERT INTO sempauth_cn (co_cd, exe_nm, exe_sq, use_yn) VALUES
     ('1000', 'CN2405A', 1, 'Y');                 -- run check on: only E001 is listed
 

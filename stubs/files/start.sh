@@ -1,5 +1,5 @@
 #!/bin/bash
-# Stand-in for the file server that IISFile (003) talks to (an IIS site taking WebDAV PUT/DELETE
+# Stand-in for the file server that IISFile (Zalvinor.China.iCUBE.Commons) talks to (an IIS site taking WebDAV PUT/DELETE
 # with basic authentication): Debian's nginx with its WebDAV module, serving a throwaway folder
 # on 127.0.0.1 only, for the users and password that IISFile.cs sends.
 # Usage: stubs/files/start.sh   (port $FILES_PORT, default 8089; folder $FILESDIR, default /tmp/erp-files)

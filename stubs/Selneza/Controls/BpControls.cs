@@ -264,7 +264,7 @@ namespace Selneza.Asp.Windows.BpControls
         }
     }
 
-    /// <summary>Single code box (003 only): shows code and/or name as DisplayOption says.</summary>
+    /// <summary>Single code box (library only): shows code and/or name as DisplayOption says.</summary>
     public class L_Text_Button : L_Text
     {
         public CODEHELP_DEF HelpID { get; set; }
@@ -322,7 +322,7 @@ namespace Selneza.Asp.Windows.BpControls
         }
     }
 
-    /// <summary>Drop-down of code and name pairs (003 only).</summary>
+    /// <summary>Drop-down of code and name pairs (library only).</summary>
     public class L_Combo_Button : L_Combo
     {
         public CODEHELP_DEF HelpID { get; set; }

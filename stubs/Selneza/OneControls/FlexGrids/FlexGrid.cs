@@ -1,5 +1,5 @@
 // Stand-in for the ERP framework's data grid (Selneza.Asp.Windows.OneControls.FlexGrids.FlexGrid),
-// written from its callers in 001 and 003 (pages-api.md §1, DESIGN.md decision 5). Grid row 0 is
+// written from its callers in the pages and the library (pages-api.md §1, DESIGN.md decision 5). Grid row 0 is
 // the header, data row k is grid row k + 1; column 0 is the row header, columns 1..n are the ones
 // styled by SetColStyle/SetColStyleCheck. The data lives in the bound DataTable (through a
 // DataView that RowFilter narrows); the inner DataGridView shows and edits it.

@@ -1,6 +1,6 @@
 // Stand-in for the ERP framework's grid types (Selneza.Asp.Windows.OneControls.FlexGrids and
 // .FlexGrids.Events, .OneControls.Context): row states, save and code-help events, data maps,
-// footers, written from the callers in 001 and 003 (pages-api.md §1).
+// footers, written from the callers in the pages and the library (pages-api.md §1).
 using System;
 using System.Data;
 using System.Windows.Forms;
